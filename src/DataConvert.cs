@@ -20,7 +20,7 @@ public class DataConvert {
         // Relative paths resolve against the working directory, which can differ from the
         // executable folder; each item is therefore looked for there first, then beside the
         // assembly.
-        string check = ".\\config.ini.enc";//チェック用
+        string check = "./config.ini.enc";//チェック用
         string path = Path.GetFullPath(".");//旧ファイルパス
         string cur_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);//現在のファイルパス
         // configPath is joined to "data" with no separator, so it must already end with a path
@@ -29,7 +29,7 @@ public class DataConvert {
 
         // Runs only when the old settings file sits in the working folder and the new data folder
         // has none, so a finished conversion is never repeated; returns 2 when skipped.
-        if(File.Exists(check) && (!File.Exists(newpath + "\\config.ini.enc"))) {
+        if(File.Exists(check) && (!File.Exists(newpath + "/config.ini.enc"))) {
             if(MessageBox.Show("■データコンバートの確認\r\n\r\n" 
                 + "\r\n"
                 + "新しいダブルアドセンスをご利用頂くには、データのコンバートを行う必要があります。\r\n"
@@ -58,81 +58,81 @@ public class DataConvert {
                     if(File.Exists("config.ini.enc")) {
                         // Copy with overwrite then delete, rather than move, so an existing
                         // settings file in the data folder is replaced.
-                        File.Copy("config.ini.enc", newpath + "\\config.ini.enc", true);
+                        File.Copy("config.ini.enc", newpath + "/config.ini.enc", true);
                         File.Delete("config.ini.enc");
                         // Reload after the move so the shared Config reads settings from the data
                         // folder.
                         config.Reload();
-                    } else if(File.Exists(cur_path + "\\config.ini.enc")) {
-                        File.Copy(cur_path + "\\config.ini.enc", newpath + "\\config.ini.enc", true);
-                        File.Delete(cur_path + "\\config.ini.enc");
+                    } else if(File.Exists(cur_path + "/config.ini.enc")) {
+                        File.Copy(cur_path + "/config.ini.enc", newpath + "/config.ini.enc", true);
+                        File.Delete(cur_path + "/config.ini.enc");
                         config.Reload();
                     }
 
                     //Siteファイル確認
                     if(File.Exists("site.ini.enc")) {
-                        File.Copy("site.ini.enc", newpath + "\\site.ini.enc", true);
+                        File.Copy("site.ini.enc", newpath + "/site.ini.enc", true);
                         File.Delete("site.ini.enc");
-                    } else if(File.Exists(cur_path + "\\site.ini.enc")) {
-                        File.Copy(cur_path + "\\site.ini.enc", newpath + "\\site.ini.enc", true);
-                        File.Delete(cur_path + "\\site.ini.enc");
+                    } else if(File.Exists(cur_path + "/site.ini.enc")) {
+                        File.Copy(cur_path + "/site.ini.enc", newpath + "/site.ini.enc", true);
+                        File.Delete(cur_path + "/site.ini.enc");
                     }
 
                     //サイトフォルダ確認
                     if(Directory.Exists("hp")) {
                         // Directory.Move fails if the target exists, so any folder already in the
                         // data folder is deleted first and its contents are lost.
-                        if(Directory.Exists(newpath + "\\hp")) {
-                            Directory.Delete(newpath + "\\hp", true);
+                        if(Directory.Exists(newpath + "/hp")) {
+                            Directory.Delete(newpath + "/hp", true);
                         }
-                        Directory.Move("hp", newpath + "\\hp");
-                    } else if(Directory.Exists(cur_path + "\\hp")) {
-                        if(Directory.Exists(newpath + "\\hp")) {
-                            Directory.Delete(newpath + "\\hp", true);
+                        Directory.Move("hp", newpath + "/hp");
+                    } else if(Directory.Exists(cur_path + "/hp")) {
+                        if(Directory.Exists(newpath + "/hp")) {
+                            Directory.Delete(newpath + "/hp", true);
                         }
-                        Directory.Move(cur_path + "\\hp", newpath + "\\hp");
+                        Directory.Move(cur_path + "/hp", newpath + "/hp");
                     }
 
                     //メモフォルダ確認
                     if(Directory.Exists("mt")) {
-                        if(Directory.Exists(newpath + "\\mt")) {
-                            Directory.Delete(newpath + "\\mt", true);
+                        if(Directory.Exists(newpath + "/mt")) {
+                            Directory.Delete(newpath + "/mt", true);
                         }
-                        Directory.Move("mt", newpath + "\\mt");
+                        Directory.Move("mt", newpath + "/mt");
                     }
-                    else if(Directory.Exists(cur_path + "\\mt")) {
-                        if(Directory.Exists(newpath + "\\mt")) {
-                            Directory.Delete(newpath + "\\mt", true);
+                    else if(Directory.Exists(cur_path + "/mt")) {
+                        if(Directory.Exists(newpath + "/mt")) {
+                            Directory.Delete(newpath + "/mt", true);
                         }
-                        Directory.Move(cur_path + "\\mt", newpath + "\\mt");
+                        Directory.Move(cur_path + "/mt", newpath + "/mt");
                     }
 
                     //広告文パラメータフォルダ確認
                     if(Directory.Exists("param")) {
-                        if(Directory.Exists(newpath + "\\param")) {
-                            Directory.Delete(newpath + "\\param", true);
+                        if(Directory.Exists(newpath + "/param")) {
+                            Directory.Delete(newpath + "/param", true);
                         }
-                        Directory.Move("param", newpath + "\\param");
+                        Directory.Move("param", newpath + "/param");
                     }
-                    else if(Directory.Exists(cur_path + "\\param")) {
-                        if(Directory.Exists(newpath + "\\param")) {
-                            Directory.Delete(newpath + "\\param", true);
+                    else if(Directory.Exists(cur_path + "/param")) {
+                        if(Directory.Exists(newpath + "/param")) {
+                            Directory.Delete(newpath + "/param", true);
                         }
-                        Directory.Move(cur_path + "\\param", newpath + "\\param");
+                        Directory.Move(cur_path + "/param", newpath + "/param");
                     }
 
                     //プレビューフォルダ確認
                     if(Directory.Exists("prev")) {
-                        if(Directory.Exists(newpath + "\\prev")) {
-                            Directory.Delete(newpath + "\\prev", true);
+                        if(Directory.Exists(newpath + "/prev")) {
+                            Directory.Delete(newpath + "/prev", true);
                         }
-                        Directory.Move("prev", newpath + "\\prev");
+                        Directory.Move("prev", newpath + "/prev");
                     }
-                    else if(Directory.Exists(cur_path + "\\prev")) {
-                        if(Directory.Exists(newpath + "\\prev")) {
-                            Directory.Delete(newpath + "\\prev", true);
+                    else if(Directory.Exists(cur_path + "/prev")) {
+                        if(Directory.Exists(newpath + "/prev")) {
+                            Directory.Delete(newpath + "/prev", true);
                         }
-                        Directory.Move(cur_path + "\\prev", newpath + "\\prev");
+                        Directory.Move(cur_path + "/prev", newpath + "/prev");
                     }
 
                     // 1 means converted, -1 means declined or failed, 2 means no conversion was

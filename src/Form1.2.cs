@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using ICSharpCode.SharpZipLib.Zip;
-using ExifWorks;
 using Microsoft.VisualBasic;
 
 namespace WebBrowser
@@ -538,8 +537,7 @@ namespace WebBrowser
 					// Only the file name after the last backslash is used. The image is always
 					// linked as "image/<name>", relative to the top page.
 					if(!"".Equals(topimage_txt.Text)) {
-						string[] t_img_name = topimage_txt.Text.Split(@"\".ToCharArray());
-						string t_img_name2 = t_img_name[t_img_name.Length - 1];
+						string t_img_name2 = Path.GetFileName(topimage_txt.Text);
 						string topGazou = "<img src=\"image/" + t_img_name2 + "\" border=\"0\"";
 						// The alt text is set only when the site title is not empty and imgalt_flg
 						// is "1".
@@ -556,16 +554,16 @@ namespace WebBrowser
 							baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 						} else if(mode == 1) {//プレビュー作成時
 							if(config.SaveHPDir.Equals("")) {
-								if(File.Exists(saveDir +"\\hp\\" + DirName + "\\image\\" + t_img_name2)) {
+								if(File.Exists(saveDir +"/hp/" + DirName + "/image/" + t_img_name2)) {
 									baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 								}
 							} else {
-								if(File.Exists(config.SaveHPDir + "\\" + DirName + "\\image\\" + t_img_name2)) {
+								if(File.Exists(config.SaveHPDir + "/" + DirName + "/image/" + t_img_name2)) {
 									baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 								}
 							}
 						} else {//HPテキストからの再生成
-							if(File.Exists(saveDir +"\\prev\\" + DirName + "\\image\\" + t_img_name2)) {
+							if(File.Exists(saveDir +"/prev/" + DirName + "/image/" + t_img_name2)) {
 								baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 							}
 						}
@@ -1185,7 +1183,7 @@ namespace WebBrowser
 							// Article pages are two folders deep, so index links climb two levels.
 							cont_disc = cont_disc.Replace("href=\"index.php\"","href=\"../../index.php\"");
 							cont_disc = cont_disc.Replace("href=index.php","href=\"../../index.php\"");
-							CreateHtml(cont_disc, siteConfig.categoryDirName + "\\" + siteConfig.contentsDirName ,GetH(htseat_contents, siteConfig.contentsFileName + filen11) + ".php", mode);
+							CreateHtml(cont_disc, siteConfig.categoryDirName + "/" + siteConfig.contentsDirName ,GetH(htseat_contents, siteConfig.contentsFileName + filen11) + ".php", mode);
 						} else {
 							CreateHtml(cont_disc , GetH(htseat_contents, siteConfig.contentsFileName + filen11) + ".php", mode);
 						}
@@ -1424,8 +1422,8 @@ namespace WebBrowser
 				// Mode 0 is the preview. It opens index.html from the prev folder in the built-in
 				// browser.
 				if(mode == 0) {//プレビュー作成
-					string fname = saveDir + "\\prev\\" + DirName; 
-					webBrowser1.Navigate(fname + "\\index.html");
+					string fname = saveDir + "/prev/" + DirName; 
+					webBrowser1.Navigate(fname + "/index.html");
 				}
 			} catch (Exception e1) {
 				MessageBox.Show(e1.Message);

@@ -46,11 +46,11 @@ namespace WebBrowser
 
 			if(mode == 0) //プレビュー
 			{
-				saveFileDir = saveDir + @"\prev\" + DirName;
+				saveFileDir = saveDir + @"/prev/" + DirName;
 
 				if(!"".Equals(baseDir))
 				{
-					saveFileDir = saveFileDir + @"\" + baseDir;
+					saveFileDir = saveFileDir + @"/" + baseDir;
 
 					//ディレクトリがなければ作る。
 
@@ -217,7 +217,7 @@ namespace WebBrowser
 						string ijiritToolPath = System.IO.Path.GetDirectoryName(config.GaibuPath10);
 						// Runs only when the tool path is set, the file is there, and an ID is
 						// given. The tool's folder is passed with a trailing backslash.
-						dataHtml = zitenManager.translate(ijiritToolPath + @"\" , config.ZitenID , dataHtml);
+						dataHtml = zitenManager.translate(ijiritToolPath + @"/" , config.ZitenID , dataHtml);
 
 					}
 
@@ -250,7 +250,7 @@ namespace WebBrowser
 
 					// Code page 932 is Shift_JIS, so characters outside it cannot be written
 					// as-is.
-					outFile = new StreamWriter(saveFileDir +"\\"+fileName,false,System.Text.Encoding.GetEncoding(932));
+					outFile = new StreamWriter(saveFileDir +"/"+fileName,false,System.Text.Encoding.GetEncoding(932));
 					outFile.Write(dataHtml);
 					outFile.Close();
 
@@ -265,7 +265,7 @@ namespace WebBrowser
 
 				if(!"".Equals(topimage_txt.Text) && File.Exists(topimage_txt.Text))
 				{
-					string saveHPDir = saveDir + @"\prev\" + DirName + @"\image";
+					string saveHPDir = saveDir + @"/prev/" + DirName + @"/image";
 
 					if(!Directory.Exists(saveHPDir))
 					{
@@ -277,9 +277,9 @@ namespace WebBrowser
 					{
 						// A one-space index.html is written once so the image folder has a default
 						// page. Failures here are ignored.
-						if(!File.Exists(saveHPDir + "\\index.html"))
+						if(!File.Exists(saveHPDir + "/index.html"))
 						{
-							StreamWriter outFile2 = new StreamWriter(saveHPDir + "\\index.html",false,System.Text.Encoding.GetEncoding(932));
+							StreamWriter outFile2 = new StreamWriter(saveHPDir + "/index.html",false,System.Text.Encoding.GetEncoding(932));
 							outFile2.Write(" ");
 							outFile2.Close();
 						}
@@ -288,22 +288,21 @@ namespace WebBrowser
 
 					// Takes the part after the last backslash as the file name, e.g.
 					// "C:\pics\top.gif" gives "top.gif".
-					string[] Filetmp = topimage_txt.Text.Split(new char[]{'\\'});
-					string SouceFileName = Filetmp[Filetmp.Length-1];
+					string SouceFileName = Path.GetFileName(topimage_txt.Text);
 
 					// File.Copy without overwrite throws when the target exists, so the old copy
 					// is deleted first.
-					if(File.Exists(saveHPDir + @"\" + SouceFileName))
+					if(File.Exists(saveHPDir + @"/" + SouceFileName))
 					{
-						File.Delete(saveHPDir + @"\" + SouceFileName);
+						File.Delete(saveHPDir + @"/" + SouceFileName);
 					}
 
-					File.Copy(topimage_txt.Text,saveHPDir+@"\"+SouceFileName);
+					File.Copy(topimage_txt.Text,saveHPDir+@"/"+SouceFileName);
 				}
 				
 				if(IsBrowse)
 				{
-					webBrowser1.Navigate(saveFileDir + "\\" +fileName);
+					webBrowser1.Navigate(saveFileDir + "/" +fileName);
 				}
 
 			}
@@ -328,17 +327,17 @@ namespace WebBrowser
 				dataHtml = dataHtml.Replace("<div align=center><font color=red>&lt;ﾊﾟｽﾜｰﾄﾞﾁｪｯｸ&gt;</font></div><br>","");
 				dataHtml = dataHtml.Replace("&lt;ﾊﾟｽﾜｰﾄﾞﾁｪｯｸ&gt;","");
 
-				saveFileDir = saveDir + @"\hp\" + DirName;
+				saveFileDir = saveDir + @"/hp/" + DirName;
 				if(!config.SaveHPDir.Equals(""))
 				{
-					saveFileDir = config.SaveHPDir + @"\" + DirName;
+					saveFileDir = config.SaveHPDir + @"/" + DirName;
 				}
 
 				
 
 				if(!"".Equals(baseDir))
 				{
-					saveFileDir = saveFileDir + @"\" + baseDir;
+					saveFileDir = saveFileDir + @"/" + baseDir;
 
 					//ディレクトリがなければ作る。
 
@@ -389,35 +388,35 @@ namespace WebBrowser
 						{
 
 							//絵文字テキストをつくる
-							StreamWriter outFileEmoji = new StreamWriter(saveFileDir +"\\"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
+							StreamWriter outFileEmoji = new StreamWriter(saveFileDir +"/"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
 							outFileEmoji.Write(emoji.GetEmojiTxt());
 							outFileEmoji.Close();
 
 
 							//「サブページ」のフォルダがあれば	
-							if(Directory.Exists(saveFileDir +"\\"+ siteConfig.subpageDirName))
+							if(Directory.Exists(saveFileDir +"/"+ siteConfig.subpageDirName))
 							{
 								//絵文字テキストをつくる
-								outFileEmoji = new StreamWriter(saveFileDir +"\\"+siteConfig.subpageDirName +"\\"+"emoji.txt",false,System.Text.Encoding.GetEncoding(932));
+								outFileEmoji = new StreamWriter(saveFileDir +"/"+siteConfig.subpageDirName +"/"+"emoji.txt",false,System.Text.Encoding.GetEncoding(932));
 								outFileEmoji.Write(emoji.GetEmojiTxt());
 								outFileEmoji.Close();
 
 								//Dummyを一応生成しておく
-                                StreamWriter outFileDummy = new StreamWriter(saveFileDir +"\\"+siteConfig.subpageDirName +@"\"+ "index.html",false,System.Text.Encoding.GetEncoding(932));
+                                StreamWriter outFileDummy = new StreamWriter(saveFileDir +"/"+siteConfig.subpageDirName +@"/"+ "index.html",false,System.Text.Encoding.GetEncoding(932));
 								outFileDummy.Write(" ");
 								outFileDummy.Close();
 							}
 
 							//「コンテンツ」のフォルダがあれば
-							if(Directory.Exists(saveFileDir +"\\"+ siteConfig.contentsDirName))
+							if(Directory.Exists(saveFileDir +"/"+ siteConfig.contentsDirName))
 							{
 								//絵文字テキストをつくる
-								outFileEmoji = new StreamWriter(saveFileDir +"\\"+siteConfig.contentsDirName +"\\"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
+								outFileEmoji = new StreamWriter(saveFileDir +"/"+siteConfig.contentsDirName +"/"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
 								outFileEmoji.Write(emoji.GetEmojiTxt());
 								outFileEmoji.Close();
 
 								//Dummyを生成しておく
-								StreamWriter outFileDummy = new StreamWriter(saveFileDir +"\\"+siteConfig.contentsDirName +@"\" + "index.html",false,System.Text.Encoding.GetEncoding(932));
+								StreamWriter outFileDummy = new StreamWriter(saveFileDir +"/"+siteConfig.contentsDirName +@"/" + "index.html",false,System.Text.Encoding.GetEncoding(932));
 								outFileDummy.Write(" ");
 								outFileDummy.Close();
 							}
@@ -425,30 +424,30 @@ namespace WebBrowser
 
 							// This is the contents folder nested inside the category folder, a
 							// separate place from the top-level contents folder.
-							if(Directory.Exists(saveFileDir +@"\"+ siteConfig.categoryDirName + @"\" + siteConfig.contentsDirName))
+							if(Directory.Exists(saveFileDir +@"/"+ siteConfig.categoryDirName + @"/" + siteConfig.contentsDirName))
 							{
 								//絵文字テキストをつくる
-                                outFileEmoji = new StreamWriter(saveFileDir + @"\"+ siteConfig.categoryDirName + @"\" + siteConfig.contentsDirName +@"\"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
+                                outFileEmoji = new StreamWriter(saveFileDir + @"/"+ siteConfig.categoryDirName + @"/" + siteConfig.contentsDirName +@"/"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
 								outFileEmoji.Write(emoji.GetEmojiTxt());
 								outFileEmoji.Close();
 
 								//Dummyを生成しておく
-                                StreamWriter outFileDummy = new StreamWriter(saveFileDir +@"\"+ siteConfig.categoryDirName +@"\"+ siteConfig.contentsDirName + @"\" + "index.html",false,System.Text.Encoding.GetEncoding(932));
+                                StreamWriter outFileDummy = new StreamWriter(saveFileDir +@"/"+ siteConfig.categoryDirName +@"/"+ siteConfig.contentsDirName + @"/" + "index.html",false,System.Text.Encoding.GetEncoding(932));
 								outFileDummy.Write(" ");
 								outFileDummy.Close();
 							}
 
 							//「カテゴリ」のフォルダがあれば
-							if(Directory.Exists(saveFileDir +"\\"+ siteConfig.categoryDirName))
+							if(Directory.Exists(saveFileDir +"/"+ siteConfig.categoryDirName))
 							{
 
 								//絵文字テキストをつくる
-								outFileEmoji = new StreamWriter(saveFileDir +@"\"+ siteConfig.categoryDirName +@"\"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
+								outFileEmoji = new StreamWriter(saveFileDir +@"/"+ siteConfig.categoryDirName +@"/"+ "emoji.txt",false,System.Text.Encoding.GetEncoding(932));
 								outFileEmoji.Write(emoji.GetEmojiTxt());
 								outFileEmoji.Close();
 
 								//Dummyを生成しておく
-								StreamWriter outFileDummy = new StreamWriter(saveFileDir +@"\"+ siteConfig.categoryDirName + @"\" + "index.html",false,System.Text.Encoding.GetEncoding(932));
+								StreamWriter outFileDummy = new StreamWriter(saveFileDir +@"/"+ siteConfig.categoryDirName + @"/" + "index.html",false,System.Text.Encoding.GetEncoding(932));
 								outFileDummy.Write(" ");
 								outFileDummy.Close();
 							}
@@ -758,7 +757,7 @@ namespace WebBrowser
 				{
 
 					string ijiritToolPath = System.IO.Path.GetDirectoryName(config.GaibuPath10);
-					dataHtml = zitenManager.translate(ijiritToolPath + @"\" , config.ZitenID , dataHtml);
+					dataHtml = zitenManager.translate(ijiritToolPath + @"/" , config.ZitenID , dataHtml);
 
 				}
 
@@ -789,7 +788,7 @@ namespace WebBrowser
 
 
 
-				StreamWriter outFile = new StreamWriter(saveFileDir +"\\"+fileName,false,System.Text.Encoding.GetEncoding(932));
+				StreamWriter outFile = new StreamWriter(saveFileDir +"/"+fileName,false,System.Text.Encoding.GetEncoding(932));
 				outFile.Write(dataHtml);
 				outFile.Close();
 
@@ -808,10 +807,10 @@ namespace WebBrowser
 
 
 				// The main image goes to the same image folder that ConvertImage links to.
-				string saveHPDir = saveDir + @"\hp\" + DirName + @"\image";
+				string saveHPDir = saveDir + @"/hp/" + DirName + @"/image";
 			
 				if(!config.SaveHPDir.Equals("")){
-					saveHPDir = config.SaveHPDir + @"\" + DirName + @"\image";
+					saveHPDir = config.SaveHPDir + @"/" + DirName + @"/image";
 				}
 
 				if(!Directory.Exists(saveHPDir))
@@ -821,23 +820,22 @@ namespace WebBrowser
 
 				//index.htmlが作られていなければ作る
 				try{
-					if(!File.Exists(saveHPDir + "\\index.html"))
+					if(!File.Exists(saveHPDir + "/index.html"))
 					{
-						StreamWriter outFile2 = new StreamWriter(saveHPDir + "\\index.html",false,Encoding.GetEncoding(932));
+						StreamWriter outFile2 = new StreamWriter(saveHPDir + "/index.html",false,Encoding.GetEncoding(932));
 						outFile2.Write(" ");
 						outFile2.Close();
 					}
 				}
 				catch(Exception ){}
 
-				string[] Filetmp = topimage_txt.Text.Split(new char[]{'\\'});
-				string SouceFileName = Filetmp[Filetmp.Length-1];
+				string SouceFileName = Path.GetFileName(topimage_txt.Text);
 
-				if(File.Exists(saveHPDir + @"\" + SouceFileName))
+				if(File.Exists(saveHPDir + @"/" + SouceFileName))
 				{
-                    File.Delete(saveHPDir + @"\" + SouceFileName);
+                    File.Delete(saveHPDir + @"/" + SouceFileName);
 				}
-                File.Copy(topimage_txt.Text, saveHPDir + @"\" + SouceFileName);
+                File.Copy(topimage_txt.Text, saveHPDir + @"/" + SouceFileName);
                 					
 			}
 
@@ -851,8 +849,7 @@ namespace WebBrowser
 				if(!"".Equals(textBox.Text))
 				{
 
-					string[] Filetmp = textBox.Text.Split(new char[]{'\\'});
-					string SouceFileName = Filetmp[Filetmp.Length-1];
+					string SouceFileName = Path.GetFileName(textBox.Text);
 
 					string descFileName = SouceFileName;
 
@@ -872,9 +869,9 @@ namespace WebBrowser
 					string hierarchyDir = "";
 					if(!"".Equals(baseDir))
 					{
-						// Adds one "../" for each segment of baseDir, e.g. "cat\item" gives
+						// Adds one "../" for each segment of baseDir, e.g. "cat/item" gives
 						// "../../image/x.gif".
-						baseDirList = baseDir.Split(new char[]{'\\'});
+						baseDirList = baseDir.Split(new char[]{'/'});
 						for(int i=0;i<baseDirList.Length;i++)
 						{
 							hierarchyDir += "../";
@@ -906,10 +903,10 @@ namespace WebBrowser
 
 							string savefile = "";
 						
-							savefile = saveDir + @"\hp\" + DirName + @"\image\" + descFileName;
+							savefile = saveDir + @"/hp/" + DirName + @"/image/" + descFileName;
 							if(!config.SaveHPDir.Equals(""))
 							{
-								savefile = config.SaveHPDir + @"\" + DirName + @"\image\" + descFileName;
+								savefile = config.SaveHPDir + @"/" + DirName + @"/image/" + descFileName;
 							}
 
 							if(File.Exists(savefile))
@@ -921,7 +918,7 @@ namespace WebBrowser
 						else
 						{
 
-							string savefile = saveDir + @"\prev\" + DirName + @"\image\" + descFileName;
+							string savefile = saveDir + @"/prev/" + DirName + @"/image/" + descFileName;
 							if(File.Exists(savefile))
 							{
 								str = str.Replace(tag,imageFlgStr);
@@ -965,14 +962,14 @@ namespace WebBrowser
 					string saveHPDir = "";
 					if(mode == 1)
 					{
-						saveHPDir = saveDir + @"\hp\" + DirName + @"\image";
+						saveHPDir = saveDir + @"/hp/" + DirName + @"/image";
 						if(!config.SaveHPDir.Equals(""))
 						{
-							saveHPDir = config.SaveHPDir + @"\" + DirName + @"\image";
+							saveHPDir = config.SaveHPDir + @"/" + DirName + @"/image";
 						}
 
 					}else{
-						saveHPDir = saveDir + @"\prev\" + DirName + @"\image";
+						saveHPDir = saveDir + @"/prev/" + DirName + @"/image";
 					}
 
 					if(!Directory.Exists(saveHPDir))
@@ -983,25 +980,24 @@ namespace WebBrowser
 
 					//index.htmlが作られていなければ作る
 					try{
-						if(!File.Exists(saveHPDir + "\\index.html"))
+						if(!File.Exists(saveHPDir + "/index.html"))
 						{
-							StreamWriter outFile2 = new StreamWriter(saveHPDir + "\\index.html",false,System.Text.Encoding.GetEncoding(932));
+							StreamWriter outFile2 = new StreamWriter(saveHPDir + "/index.html",false,System.Text.Encoding.GetEncoding(932));
 							outFile2.Write(" ");
 							outFile2.Close();
 						}
 					}
 					catch(Exception ){}
 
-					string[] Filetmp = textBox.Text.Split(new char[]{'\\'});
-					string SouceFileName = Filetmp[Filetmp.Length-1];
+					string SouceFileName = Path.GetFileName(textBox.Text);
 
 
 					// File.Copy does not overwrite, so the existing copy is deleted first.
-					if(File.Exists(saveHPDir + @"\" + SouceFileName)){
-						File.Delete(saveHPDir + @"\" + SouceFileName);
+					if(File.Exists(saveHPDir + @"/" + SouceFileName)){
+						File.Delete(saveHPDir + @"/" + SouceFileName);
 					}
 
-					File.Copy(textBox.Text,saveHPDir+@"\"+SouceFileName);
+					File.Copy(textBox.Text,saveHPDir+@"/"+SouceFileName);
 
 				}
 			}

@@ -363,7 +363,7 @@ namespace WebBrowser
                     // For hp, mt and prev, each subfolder is named after a site key. A folder
                     // whose name is not a key is deleted recursively, except the folder named "i",
                     // which is always kept.
-                    dir = this.saveDir + "\\hp\\";
+                    dir = this.saveDir + "/hp/";
                     if (Directory.Exists(dir))
                     {
                         strs = Directory.GetDirectories(dir);
@@ -385,7 +385,7 @@ namespace WebBrowser
                         } // end for
                     }
 
-                    dir = this.saveDir + "\\mt\\";
+                    dir = this.saveDir + "/mt/";
                     if (Directory.Exists(dir))
                     {
                         strs = Directory.GetDirectories(dir);
@@ -406,7 +406,7 @@ namespace WebBrowser
                         } // end for
                     }
 
-                    dir = this.saveDir + "\\prev\\";
+                    dir = this.saveDir + "/prev/";
                     if (Directory.Exists(dir))
                     {
                         strs = Directory.GetDirectories(dir);
@@ -430,7 +430,7 @@ namespace WebBrowser
                     // Parameter files are matched by stripping "_config.ini.enc", so
                     // "abc_config.ini.enc" maps to site key "abc". A file without that suffix
                     // keeps its full name, finds no key, and is deleted.
-                    dir = this.saveDir + "\\param\\";
+                    dir = this.saveDir + "/param/";
                     if (Directory.Exists(dir))
                     {
                         strs = Directory.GetFiles(dir);

@@ -608,8 +608,7 @@ namespace WebBrowser
             try {
             if(! "".Equals(this.topimage_txt.Text)) {
                 
-                string[] temp1 = this.topimage_txt.Text.Split('\\');
-                string imgFileName = temp1[temp1.Length - 1];
+                string imgFileName = Path.GetFileName(this.topimage_txt.Text);
 
                 string topImageTagString = "<img src=\"image/"+ imgFileName +"\" border=\"0\"";
                 if(! "".Equals(sitetitleText) && "1".Equals(config.imgalt_flg)) {
@@ -624,17 +623,17 @@ namespace WebBrowser
                         topHTMLString = topHTMLString.Replace("<%トップ画像%>", topImageTagString);
                 }
                 else if(mode == 1) {
-                    string tmpTxt1 = saveDir + "\\hp\\"+ DirName + "\\image\\"+ imgFileName;
+                    string tmpTxt1 = saveDir + "/hp/"+ DirName + "/image/"+ imgFileName;
 
                     if(! "".Equals(config.SaveHPDir)){
-                        tmpTxt1 = config.SaveHPDir + "\\"+ DirName +"\\image\\"+ imgFileName;
+                        tmpTxt1 = config.SaveHPDir + "/"+ DirName +"/image/"+ imgFileName;
                     }
                     if(System.IO.File.Exists(tmpTxt1)){
                         topHTMLString = topHTMLString.Replace("<%トップ画像%>", topImageTagString);
                     }
                 }
                 else {
-                    string tmpTxt1 = saveDir + "\\prev\\"+ DirName + "\\image\\"+ imgFileName ;
+                    string tmpTxt1 = saveDir + "/prev/"+ DirName + "/image/"+ imgFileName ;
 
                     if(System.IO.File.Exists(tmpTxt1)){
                         topHTMLString = topHTMLString.Replace("<%トップ画像%>", topImageTagString);
@@ -1291,8 +1290,8 @@ namespace WebBrowser
             // ブラウザで表示
             if(mode == 0) {
                 // The preview opens from the prev folder for this directory.
-                string fileTempPath = saveDir + "\\prev\\"+ DirName;
-                webBrowser1.Navigate(fileTempPath + "\\index.html");
+                string fileTempPath = saveDir + "/prev/"+ DirName;
+                webBrowser1.Navigate(fileTempPath + "/index.html");
             }
 
         }catch(Exception e) {

@@ -1,6 +1,6 @@
 /*
  * Holds one site's settings in public fields and saves them as key=value lines in a Shift_JIS text
- * file under configPath + "data\\param". The file is then encrypted and the plain copy deleted;
+ * file under configPath + "data/param". The file is then encrypted and the plain copy deleted;
  * loading reverses this by decrypting, parsing, assigning and deleting the plain copy again. One
  * shared instance is reached through GetInstance. The constructor builds thirteen built-in HTML
  * page templates full of <%...%> tokens, copies each into a working field and applies reset, and
@@ -990,9 +990,9 @@ namespace WebBrowser
                 // Only the param subfolder is checked. Directory.CreateDirectory also creates the
                 // data folder above it if that is missing, so a first save on a fresh configPath
                 // works.
-                if (!Directory.Exists(currentDir + "\\param"))//サブディレクトリがない場合は生成する
+                if (!Directory.Exists(currentDir + "/param"))//サブディレクトリがない場合は生成する
                 {
-                    Directory.CreateDirectory(currentDir + "\\param");
+                    Directory.CreateDirectory(currentDir + "/param");
                 }
 
                 //色設定
@@ -1010,7 +1010,7 @@ namespace WebBrowser
                 // Code page 932 is Shift_JIS, and Load and Replace read with the same encoding, so
                 // characters outside that code page cannot be stored in any field.
                 System.IO.StreamWriter writer =
-                new System.IO.StreamWriter(currentDir + "\\param\\" + DirName + "_config.ini",
+                new System.IO.StreamWriter(currentDir + "/param/" + DirName + "_config.ini",
                 false, System.Text.Encoding.GetEncoding(932));
 
                 // Each setting goes on its own key=value line. Every key must match a string that
@@ -1265,10 +1265,10 @@ namespace WebBrowser
                 writer.Close();
 
                 //暗号化
-                Encrypt.EncryptFile(currentDir + "\\param\\" + DirName + "_config.ini", "YOUR_CONFIG_PASSPHRASE"); //暗号化
+                Encrypt.EncryptFile(currentDir + "/param/" + DirName + "_config.ini", "YOUR_CONFIG_PASSPHRASE"); //暗号化
                 // Deleting the plain file leaves only the encrypted copy. Load, Replace and
                 // FileCopy all look for DirName + "_config.ini.enc".
-                File.Delete(currentDir + "\\param\\" + DirName + "_config.ini"); //暗号化前のファイルを削除
+                File.Delete(currentDir + "/param/" + DirName + "_config.ini"); //暗号化前のファイルを削除
             }
             catch(Exception e){
                 // The message adds e.Message to a fixed Japanese text. The exception is not
@@ -1313,15 +1313,15 @@ namespace WebBrowser
 
                 // The file is read only when its encrypted form exists. Otherwise nothing is read,
                 // and the defaults just applied stay in this instance.
-                if (File.Exists(currentDir + "\\param\\" + DirName + "_config.ini.enc"))
+                if (File.Exists(currentDir + "/param/" + DirName + "_config.ini.enc"))
                 {
                     //復号化
-                    Encrypt.DecryptFile(currentDir + "\\param\\" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSPHRASE");
+                    Encrypt.DecryptFile(currentDir + "/param/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSPHRASE");
 
                     // This opens the plain _config.ini path rather than the .enc one, relying on
                     // the decryption step just above to have written that file.
                     reader = new System.IO.StreamReader(
-                        currentDir + "\\param\\" + DirName + "_config.ini",
+                        currentDir + "/param/" + DirName + "_config.ini",
                         System.Text.Encoding.GetEncoding(932));
 
                     // The whole file is read into memory, and the reader is closed at once so that
@@ -1897,9 +1897,9 @@ namespace WebBrowser
                 // This runs after the try and finally whatever the outcome, so the decrypted plain
                 // file does not stay on disk after a failed read. A failure to delete it is
                 // swallowed.
-                if (File.Exists(currentDir + "\\param\\" + DirName + "_config.ini"))
+                if (File.Exists(currentDir + "/param/" + DirName + "_config.ini"))
                 {
-                    File.Delete(currentDir + "\\param\\" + DirName + "_config.ini");
+                    File.Delete(currentDir + "/param/" + DirName + "_config.ini");
                 }
             }catch(Exception e){}
         }
@@ -1915,7 +1915,7 @@ namespace WebBrowser
             // File.Copy without an overwrite flag throws if that target already exists or the
             // source is missing, and nothing here catches it, so the caller receives the
             // exception.
-            File.Copy( currentDir + "\\param\\" + BaseFile + "_config.ini.enc" , currentDir + "\\param\\" + NewFile + "_config.ini.enc" );
+            File.Copy( currentDir + "/param/" + BaseFile + "_config.ini.enc" , currentDir + "/param/" + NewFile + "_config.ini.enc" );
         }
 
         //初期化
@@ -2040,15 +2040,15 @@ namespace WebBrowser
             // Works directly on the file, not on this instance's fields: decrypt, substitute in
             // the whole text, write, encrypt, delete the plain copy. Nothing here catches
             // exceptions, so a failure reaches the caller.
-            if (File.Exists(currentDir + "\\param\\" + DirName + "_config.ini.enc"))
+            if (File.Exists(currentDir + "/param/" + DirName + "_config.ini.enc"))
             {
                  //復号化
-                 Encrypt.DecryptFile(currentDir + "\\param\\" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSPHRASE");
+                 Encrypt.DecryptFile(currentDir + "/param/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSPHRASE");
 
                 // Reads and writes with code page 932, matching Save and Load, so replacement text
                 // must be representable in Shift_JIS to survive.
                 System.IO.StreamReader reader = new System.IO.StreamReader(
-                currentDir + "\\param\\" + DirName + "_config.ini",
+                currentDir + "/param/" + DirName + "_config.ini",
                 System.Text.Encoding.GetEncoding(932));
 
                 String buff = reader.ReadToEnd();
@@ -2060,7 +2060,7 @@ namespace WebBrowser
                 buff = buff.Replace(str1, str2);
 
                 System.IO.StreamWriter writer =
-                new System.IO.StreamWriter(currentDir + "\\param\\" + DirName + "_config.ini",
+                new System.IO.StreamWriter(currentDir + "/param/" + DirName + "_config.ini",
                 false, System.Text.Encoding.GetEncoding(932));
 
                 // WriteLine appends one more line ending after the text. Load skips the resulting
@@ -2070,10 +2070,10 @@ namespace WebBrowser
                 writer.Close();
 
                 //暗号化
-                Encrypt.EncryptFile(currentDir + "\\param\\" + DirName + "_config.ini", "YOUR_CONFIG_PASSPHRASE");//暗号化
+                Encrypt.EncryptFile(currentDir + "/param/" + DirName + "_config.ini", "YOUR_CONFIG_PASSPHRASE");//暗号化
                 // As in Save, only the encrypted copy is left on disk. This instance's fields do
                 // not change; a Load of the same DirName is needed to see the replaced values.
-                File.Delete(currentDir + "\\param\\" + DirName + "_config.ini");//暗号化前のファイルを削除
+                File.Delete(currentDir + "/param/" + DirName + "_config.ini");//暗号化前のファイルを削除
             }else{
                 config = new SiteConfig();
             }

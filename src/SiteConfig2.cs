@@ -970,9 +970,9 @@ namespace WebBrowser
 			// path.
 			string bpath=config2.configPath + "data";
 			//---dataフォルダがなかったら作る
-			if(System.IO.Directory.Exists(bpath + @"\param")==false)
+			if(System.IO.Directory.Exists(bpath + @"/param")==false)
 			{
-				System.IO.Directory.CreateDirectory(bpath + @"\param");
+				System.IO.Directory.CreateDirectory(bpath + @"/param");
 			}
 
 			// 文字列を作る
@@ -1027,7 +1027,7 @@ namespace WebBrowser
 				);
 
 			//---ファイルに書き込む
-			StreamWriter writer=new StreamWriter(bpath + @"\param\" + DirName + "_config.ini",false,Encoding.GetEncoding("Shift_JIS"));
+			StreamWriter writer=new StreamWriter(bpath + @"/param/" + DirName + "_config.ini",false,Encoding.GetEncoding("Shift_JIS"));
 			// The writer was opened with append set to false, so an older plain file of the same
 			// name is overwritten. Each value becomes one key=value line, and Load matches keys by
 			// exact text, so a key renamed here must also be renamed in Load.
@@ -1219,9 +1219,9 @@ namespace WebBrowser
 			writer.Close();
 
 			// 暗号化する
-			Encrypt.EncryptFile(bpath + @"\param\" + DirName + "_config.ini" , "CONFIG_FILE_PASSWORD" );
+			Encrypt.EncryptFile(bpath + @"/param/" + DirName + "_config.ini" , "CONFIG_FILE_PASSWORD" );
 			// 暗号化前のファイルを消す
-			System.IO.File.Delete(bpath + @"\param\" + DirName + "_config.ini");
+			System.IO.File.Delete(bpath + @"/param/" + DirName + "_config.ini");
 		}
 
 		// 設定ファイルをロードする
@@ -1252,11 +1252,11 @@ namespace WebBrowser
 			htmlTemp_top = htmlTemp_top_Base;
 
 			// ファイルが暗号化されている場合
-			if(File.Exists(bpath + @"\param\"+DirName + "_config.ini.enc")){
+			if(File.Exists(bpath + @"/param/"+DirName + "_config.ini.enc")){
 				// The decrypted text is expected at the name without .enc, which the next line
 				// opens, and it is read with the same Shift_JIS encoding that Save used.
-				Encrypt.DecryptFile(bpath + @"\param\" + DirName + "_config.ini.enc" , "CONFIG_FILE_PASSWORD" );
-				StreamReader reader=new StreamReader(bpath + @"\param\" + DirName + "_config.ini",Encoding.GetEncoding("Shift_JIS"));
+				Encrypt.DecryptFile(bpath + @"/param/" + DirName + "_config.ini.enc" , "CONFIG_FILE_PASSWORD" );
+				StreamReader reader=new StreamReader(bpath + @"/param/" + DirName + "_config.ini",Encoding.GetEncoding("Shift_JIS"));
 				string str=reader.ReadToEnd();
 				reader.Close();
 				// Records are cut at carriage returns after the \n characters are removed. For
@@ -1422,7 +1422,7 @@ namespace WebBrowser
 				}
 				// The plain copy made by decryption is deleted once all records have been read, so
 				// only the encrypted file stays on disk after a successful Load.
-				System.IO.File.Delete(bpath + @"\param\" + DirName+"_config.ini");
+				System.IO.File.Delete(bpath + @"/param/" + DirName+"_config.ini");
 			}else{
 				// When no encrypted file exists, the static instance that GetInstance returns is
 				// replaced by a new default object, while this object keeps the reset values and
@@ -1442,7 +1442,7 @@ namespace WebBrowser
 			// as well.
 			string bpath=config2.configPath + "data";
 			// ファイルをコピー
-			File.Copy(bpath+@"\param\"+BaseFile+"_config.ini.enc",bpath+@"\param\"+NewFile+"_config.ini.enc");
+			File.Copy(bpath+@"/param/"+BaseFile+"_config.ini.enc",bpath+@"/param/"+NewFile+"_config.ini.enc");
 		}
 
 		//---値の初期化を行う

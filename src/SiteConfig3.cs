@@ -1223,8 +1223,8 @@ namespace WebBrowser
             string confPath1 = config2.configPath + @"data";
 
             // パスの存在確認
-            if(Directory.Exists(confPath1 + @"\param") == false) {
-                System.IO.Directory.CreateDirectory(confPath1 + @"\param");
+            if(Directory.Exists(confPath1 + @"/param") == false) {
+                System.IO.Directory.CreateDirectory(confPath1 + @"/param");
             }
 
             // Colours are stored as # plus two upper-case hex digits per channel, and alpha is
@@ -1247,7 +1247,7 @@ namespace WebBrowser
             // charset named in the templates. DirName goes straight into the file name: siteA
             // gives data\param\siteA_config.ini. The false argument overwrites any leftover plain
             // file instead of appending to it.
-            StreamWriter writer1 = new StreamWriter(confPath1 + @"\param\" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            StreamWriter writer1 = new StreamWriter(confPath1 + @"/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
 
             // ログインＩＤ
             writer1.WriteLine("loginname_off=" + loginname_off);
@@ -1539,10 +1539,10 @@ namespace WebBrowser
             writer1.Close();
 
             // 暗号化する
-            Encrypt.EncryptFile(confPath1 + @"\param\" + DirName + "_config.ini", "nanaco775");
+            Encrypt.EncryptFile(confPath1 + @"/param/" + DirName + "_config.ini", "nanaco775");
             // The plain file is deleted once EncryptFile has run. Load then looks for
             // DirName_config.ini.enc and decrypts it with the same key string.
-            System.IO.File.Delete(confPath1 + @"\param\" + DirName + "_config.ini");
+            System.IO.File.Delete(confPath1 + @"/param/" + DirName + "_config.ini");
 
         }
 
@@ -1582,13 +1582,13 @@ namespace WebBrowser
 
 
             // データファイルを開く
-            if(System.IO.File.Exists( confPath1 + @"\param\" + DirName + "_config.ini.enc")) {
+            if(System.IO.File.Exists( confPath1 + @"/param/" + DirName + "_config.ini.enc")) {
                 // 複合化する
-                Encrypt.DecryptFile( confPath1 + @"\param\" + DirName + "_config.ini.enc", "nanaco775");
+                Encrypt.DecryptFile( confPath1 + @"/param/" + DirName + "_config.ini.enc", "nanaco775");
 
                 // The plain file read here is the one produced from the .enc file by DecryptFile.
                 // It is read with code page 932, the same code page Save writes with.
-                System.IO.StreamReader reader1 = new System.IO.StreamReader( confPath1 + @"\param\" + DirName + "_config.ini", Encoding.GetEncoding(932));
+                System.IO.StreamReader reader1 = new System.IO.StreamReader( confPath1 + @"/param/" + DirName + "_config.ini", Encoding.GetEncoding(932));
 
                 // The whole file is read and the reader closed before parsing, so nothing holds
                 // the file open when it is deleted at the end of the branch.
@@ -2116,7 +2116,7 @@ namespace WebBrowser
                 }
 
                 // 元の復号化したファイルはもういらないので削除
-                System.IO.File.Delete(confPath1 + @"\param\" + DirName + "_config.ini");
+                System.IO.File.Delete(confPath1 + @"/param/" + DirName + "_config.ini");
 
             } else {
                 // 設定ファイルがない場合はコンストラクタ初期化
@@ -2138,7 +2138,7 @@ namespace WebBrowser
             string confPath1 = config2.configPath + @"data";
 
             // ファイルコピー
-            System.IO.File.Copy(confPath1 + @"\param\" + BaseFile + "_config.ini.enc", confPath1 + @"\param\" + NewFile + "_config.ini.enc");
+            System.IO.File.Copy(confPath1 + @"/param/" + BaseFile + "_config.ini.enc", confPath1 + @"/param/" + NewFile + "_config.ini.enc");
 
         }
 

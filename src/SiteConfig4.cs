@@ -880,9 +880,9 @@ namespace WebBrowser
 
             // The param folder is created on first save, so the StreamWriter below does not fail
             // on a missing directory.
-            if (!Directory.Exists(name + "\\param"))
+            if (!Directory.Exists(name + "/param"))
             {
-                Directory.CreateDirectory(name + "\\param");
+                Directory.CreateDirectory(name + "/param");
             }
 
 
@@ -902,7 +902,7 @@ namespace WebBrowser
             // Code page 932 (Shift_JIS) is used, and Load and Replace read with the same code
             // page. Text outside that code page cannot be written faithfully. The second argument
             // false overwrites any earlier plain file.
-            StreamWriter sw = new StreamWriter(name + "\\param\\" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            StreamWriter sw = new StreamWriter(name + "/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
             sw.WriteLine("loginname_off=" + loginname_off);
             sw.WriteLine("password_off=" + password_off);
             sw.WriteLine("window_width=" + window_width);
@@ -1144,11 +1144,11 @@ namespace WebBrowser
             sw.Close();
 
             // 暗号化する
-            Encrypt.EncryptFile(name + "\\param\\" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
+            Encrypt.EncryptFile(name + "/param/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
 
             // The plain file is removed after encryption, so only the .enc file stays on disk. If
             // EncryptFile throws, this line is not reached and the plain file remains.
-            File.Delete(name + "\\param\\" + DirName + "_config.ini");
+            File.Delete(name + "/param/" + DirName + "_config.ini");
         }
 
         /// <summary>
@@ -1183,15 +1183,15 @@ namespace WebBrowser
             htmlTemp_top = htmlTemp_top_Base;
 
             // Only the encrypted form is looked for. A plain _config.ini on its own is not read.
-            if (File.Exists(name + "\\param\\" + DirName + "_config.ini.enc"))
+            if (File.Exists(name + "/param/" + DirName + "_config.ini.enc"))
             {
                 // 復号化する
-                Encrypt.DecryptFile(name + "\\param\\" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
+                Encrypt.DecryptFile(name + "/param/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
 
 
                 // Decryption is expected to leave data\param\<DirName>_config.ini next to the .enc
                 // file. It is read with the same code page 932 that Save used.
-                StreamReader sr = new StreamReader(name + "\\param\\" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
+                StreamReader sr = new StreamReader(name + "/param/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
                 string textAll = sr.ReadToEnd();
                 sr.Close();
                 // All LFs are removed first and lines are then split on CR, so CRLF and bare CR
@@ -1859,7 +1859,7 @@ namespace WebBrowser
 
                 // The decrypted plain file is removed once parsing finishes, so the settings stay
                 // on disk only in encrypted form.
-                File.Delete(name + "\\param\\" + DirName + "_config.ini");
+                File.Delete(name + "/param/" + DirName + "_config.ini");
             }
             else
             {
@@ -1880,7 +1880,7 @@ namespace WebBrowser
         {
             string name = config2.configPath + "data";
 
-            File.Copy(name + "\\param\\" + BaseFile + "_config.ini.enc", name + "\\param\\" + NewFile + "_config.ini.enc");
+            File.Copy(name + "/param/" + BaseFile + "_config.ini.enc", name + "/param/" + NewFile + "_config.ini.enc");
         }
 
         /// <summary>
@@ -2029,23 +2029,22 @@ namespace WebBrowser
         }
 
         /// <summary>
-        /// Decrypts param\&lt;DirName&gt;_config.ini.enc, replaces every occurrence of str1 with
+        /// Decrypts data\param\&lt;DirName&gt;_config.ini.enc, replaces every occurrence of str1 with
         /// str2 across the whole file text, including key names and "=" signs, then encrypts it
-        /// again. The path is relative to the process's current directory, unlike Save and Load,
-        /// which use config2.configPath. IsReplaceOK is the check meant to keep str1 from touching
-        /// key names.
+        /// again. The folder is the one Save and Load use under config2.configPath. IsReplaceOK is
+        /// the check meant to keep str1 from touching key names.
         /// </summary>
         public void Replace(string DirName, string str1, string str2)
         {
-            string name = "param";
+            string name = config2.configPath + "data/param";
 
-            if (File.Exists(name + "\\" + DirName + "_config.ini.enc"))
+            if (File.Exists(name + "/" + DirName + "_config.ini.enc"))
             {
                 // 復号化する
-                Encrypt.DecryptFile(name + "\\" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
+                Encrypt.DecryptFile(name + "/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
 
 
-                StreamReader sr = new StreamReader(name + "\\" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
+                StreamReader sr = new StreamReader(name + "/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
                 string textAll = sr.ReadToEnd();
                 sr.Close();
 
@@ -2056,16 +2055,16 @@ namespace WebBrowser
 
                 // The file is rewritten in the same code page 932. WriteLine appends one more line
                 // break at each call. Load ignores the resulting empty line.
-                StreamWriter sw = new StreamWriter(name + "\\" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+                StreamWriter sw = new StreamWriter(name + "/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
                 sw.WriteLine(textAll);
                 sw.Close();
 
                 // 暗号化する
-                Encrypt.EncryptFile(name + "\\" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
+                Encrypt.EncryptFile(name + "/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
 
                 // Only the re-encrypted file is kept. If an earlier step throws, the decrypted
                 // plain file stays in param.
-                File.Delete(name + "\\" + DirName + "_config.ini");
+                File.Delete(name + "/" + DirName + "_config.ini");
             }
             else
             {

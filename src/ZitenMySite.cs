@@ -42,11 +42,11 @@ namespace WebBrowser {
         siteArrayList2.Clear();
         siteHashTable.Clear();
 
-        if(System.IO.File.Exists(baseDir + "data\\param\\st.ini.enc")){
+        if(System.IO.File.Exists(baseDir + "data/param/st.ini.enc")){
           // Decryption writes a plain st.ini beside it. That file is read as code page 932 and
           // deleted after parsing.
-          Encrypt.DecryptFile(baseDir + "data\\param\\st.ini.enc", "YOUR_SITELIST_PASSWORD");
-          StreamReader sr = new StreamReader(baseDir + "data\\param\\st.ini", Encoding.GetEncoding(932));
+          Encrypt.DecryptFile(baseDir + "data/param/st.ini.enc", "YOUR_SITELIST_PASSWORD");
+          StreamReader sr = new StreamReader(baseDir + "data/param/st.ini", Encoding.GetEncoding(932));
 
           // LF is dropped and lines are split on CR, so both CRLF and CR endings work. A line
           // needs three or more tab fields, so "Blog\tfoo\tx" maps "foo" to "Blog". Keys are
@@ -70,7 +70,7 @@ namespace WebBrowser {
               siteHashTable[dir.ToLower()] = title;
             }
           }
-          System.IO.File.Delete(baseDir + "data\\param\\st.ini");
+          System.IO.File.Delete(baseDir + "data/param/st.ini");
         }
 
     }
