@@ -59,6 +59,7 @@ namespace WebBrowser
         {
             Directory.CreateDirectory(configPath + "data");
             StreamWriter writer = new StreamWriter(FileName(), false, Encoding.GetEncoding(932));
+            writer.NewLine = "\r\n";
             writer.WriteLine("devID=" + devID);
             writer.WriteLine("afiID=" + afiID);
             writer.WriteLine("accessID=" + accessID);

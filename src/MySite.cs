@@ -61,6 +61,7 @@ namespace WebBrowser {
     public void Save() {
       Directory.CreateDirectory(config.configPath + "data");
       StreamWriter sw = new StreamWriter(FileName(), false, Encoding.GetEncoding(932));
+      sw.NewLine = "\r\n";
       foreach (string dir in siteArrayList) {
         sw.WriteLine(siteHashTable[dir] + "\t" + dir);
       }

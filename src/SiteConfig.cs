@@ -1012,6 +1012,7 @@ namespace WebBrowser
                 System.IO.StreamWriter writer =
                 new System.IO.StreamWriter(currentDir + "/param/" + DirName + "_config.ini",
                 false, System.Text.Encoding.GetEncoding(932));
+                writer.NewLine = "\r\n"; // Load splits lines on CR on every system
 
                 // Each setting goes on its own key=value line. Every key must match a string that
                 // Load compares exactly, but line order does not matter, because Load matches by

@@ -1028,6 +1028,7 @@ namespace WebBrowser
 
 			//---ファイルに書き込む
 			StreamWriter writer=new StreamWriter(bpath + @"/param/" + DirName + "_config.ini",false,Encoding.GetEncoding("Shift_JIS"));
+			writer.NewLine = "\r\n"; // Load splits lines on CR on every system
 			// The writer was opened with append set to false, so an older plain file of the same
 			// name is overwritten. Each value becomes one key=value line, and Load matches keys by
 			// exact text, so a key renamed here must also be renamed in Load.

@@ -1248,6 +1248,7 @@ namespace WebBrowser
             // gives data\param\siteA_config.ini. The false argument overwrites any leftover plain
             // file instead of appending to it.
             StreamWriter writer1 = new StreamWriter(confPath1 + @"/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            writer1.NewLine = "\r\n"; // Load splits lines on CR on every system
 
             // ログインＩＤ
             writer1.WriteLine("loginname_off=" + loginname_off);

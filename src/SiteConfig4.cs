@@ -903,6 +903,7 @@ namespace WebBrowser
             // page. Text outside that code page cannot be written faithfully. The second argument
             // false overwrites any earlier plain file.
             StreamWriter sw = new StreamWriter(name + "/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            sw.NewLine = "\r\n"; // Load splits lines on CR on every system
             sw.WriteLine("loginname_off=" + loginname_off);
             sw.WriteLine("password_off=" + password_off);
             sw.WriteLine("window_width=" + window_width);
