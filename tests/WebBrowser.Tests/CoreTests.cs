@@ -131,10 +131,11 @@ namespace WebBrowser.Tests
                 Config.GetInstance().afiID = "affi";
                 using (var f = new Form1())
                 {
+                    f.Show();
                     Assert.True(f.CreateSite("mysite", "私のサイト"));
                     Assert.False(TestData.CloseDialogs(() => Assert.False(f.CreateSite("mysite", "x"))).Count == 0);
                     f.Controls.Find("top_txt1", true)[0].Text = "特集\r\n2行";
-                    ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+                    TestData.CloseDialogs(() => ((Button)f.Controls.Find("button1", true)[0]).PerformClick());
                 }
                 MySite.GetInstance().Load();
                 using (var f = new Form1())
