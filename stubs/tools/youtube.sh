@@ -1,0 +1,4 @@
+#!/bin/sh
+# Stand-in for the external tool "ﾅﾅｺYouTubeｺﾝﾃﾝﾂﾂｰﾙ" (an outside program that is not part of this project).
+# It only shows that the editor started it: one line in started.log beside this script.
+echo "ﾅﾅｺYouTubeｺﾝﾃﾝﾂﾂｰﾙ started $(date '+%Y-%m-%d %H:%M:%S')" >> "$(dirname "$0")/started.log"
