@@ -37,9 +37,10 @@ namespace WebBrowser.Tests
 
         /// <summary>
         /// Runs action while a timer on this thread closes every message box (and other modal
-        /// window) that opens, and returns the texts the closed message boxes showed.
+        /// window) that opens, with its button for answer when one is given, and returns the
+        /// texts the closed message boxes showed.
         /// </summary>
-        public static System.Collections.Generic.List<string> CloseDialogs(Action action)
+        public static System.Collections.Generic.List<string> CloseDialogs(Action action, DialogResult answer = DialogResult.None)
         {
             var texts = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 100 };
@@ -52,7 +53,8 @@ namespace WebBrowser.Tests
                         var field = f.GetType().GetField("msgbox_text",
                             System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                         texts.Add(f.Text + ":" + (field != null ? field.GetValue(f) : "") + " " + string.Join(" ", AllText(f)));
-                        f.Close();
+                        Button button = FindButton(f, answer);
+                        if (button != null) button.PerformClick(); else f.Close();
                         break;
                     }
                 }
@@ -61,6 +63,18 @@ namespace WebBrowser.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        private static Button FindButton(Control c, DialogResult answer)
+        {
+            foreach (Control child in c.Controls)
+            {
+                Button b = child as Button;
+                if (answer != DialogResult.None && b != null && (b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString())) return b;
+                b = FindButton(child, answer);
+                if (b != null) return b;
+            }
+            return null;
         }
 
         private static System.Collections.Generic.IEnumerable<string> AllText(Control c)
