@@ -2,6 +2,5 @@
 namespace WebBrowser {
 public class BackupForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} }
 public class BlogForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} public void SetDirName(string d){} }
-public class FTPForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} public void SetDirName(string d){} }
 public class MTDataManager { public static MTDataManager GetInstance(){ return new MTDataManager(); } public MTData[] GetMTDataArray(string d){ return null; } }
 }

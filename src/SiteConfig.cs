@@ -1252,7 +1252,7 @@ namespace WebBrowser
                 writer.WriteLine("ftpUser=" + ftpUser);
                 // Only ftpPassword among the FTP fields is read back through GetValue; ftpHost,
                 // ftpUser, ftpDir and the rest keep only their data[1] piece.
-                writer.WriteLine("ftpPassword=" + ftpPassword);
+                writer.WriteLine("ftpPassword=" + ("1".Equals(ftppassword_off) ? "" : ftpPassword));
                 writer.WriteLine("ftpDir=" + ftpDir);
                 writer.WriteLine("ftpPassive=" + ftpPassive);
                 writer.WriteLine("ftpFTPES=" + ftpFTPES);
