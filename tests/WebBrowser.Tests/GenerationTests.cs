@@ -17,13 +17,13 @@ namespace WebBrowser.Tests
             public bool Key(Keys keys) { return ProcessDialogKey(keys); }
         }
 
-        internal static Control Find(Form f, string name)
+        internal static Control Find(Control f, string name)
         {
             return f.Controls.Find(name, true)[0];
         }
 
         // Shows the tab the button lies on, as a user would, then clicks it.
-        internal static void Click(Form f, string name)
+        internal static void Click(Control f, string name)
         {
             Control button = Find(f, name);
             for (Control c = button; c != null; c = c.Parent)
