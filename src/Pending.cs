@@ -4,7 +4,5 @@ public class HtmlTempForm : System.Windows.Forms.Form { public void SetMode(stri
 public class EmojiForm : System.Windows.Forms.Form { public void SetFocus(int m){} }
 public class SoundForm : System.Windows.Forms.Form { }
 public class BackupForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} }
-public class BlogForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} public void SetDirName(string d){} }
 public class FTPForm : System.Windows.Forms.Form { public void setForm1(Form1 f){} public void SetDirName(string d){} }
-public class MTDataManager { public static MTDataManager GetInstance(){ return new MTDataManager(); } public MTData[] GetMTDataArray(string d){ return null; } }
 }
