@@ -47,6 +47,72 @@ namespace WebBrowser.Tests
             return File.ReadAllText(path, Encoding.GetEncoding(932));
         }
 
+        // A site with three articles (two in category c1, one in c2), two to a page.
+        private static void SiteWithArticles(Form1 f, bool categoryPages)
+        {
+            f.Show();
+            f.CreateSite("s", "サイト");
+            var arr = new MTData[3];
+            for (int i = 0; i < 3; i++)
+            {
+                arr[i] = new MTData();
+                arr[i].Title = "記事" + (i + 1);
+                arr[i].Body = "本文" + (i + 1) + "\r\n2行目";
+                arr[i].Category = i < 2 ? "c1" : "c2";
+            }
+            MTDataManager.GetInstance().SetMTDataArray("s", arr);
+            ((ComboBox)Find(f, "contentsPageNumCmb")).SelectedItem = "2";
+            ((ComboBox)Find(f, "categoryPageNumCmb")).SelectedItem = "1";
+            ((CheckBox)Find(f, "UseCategoryPage_chk")).Checked = categoryPages;
+            Find(f, "htaccess_txt").Text = "ErrorDocument 404 /404.php\r\nOptions -Indexes";
+            Click(f, "button3");
+        }
+
+        [Fact]
+        public void PreviewPagesArticlesTwoToAPage()
+        {
+            using (var t = new TestData())
+            using (var f = new Form1())
+            {
+                SiteWithArticles(f, false);
+                string index = Read(t.Data("prev/s/index.html"));
+                Assert.Contains("<a href=\"contents001.html\">記事1</a>", index);
+                Assert.Contains("<a href=\"contents002.html\">記事2</a>", index);
+                Assert.DoesNotContain("記事3", index);
+                Assert.Contains("<a href=\"index01.html\">次へ</a>", index);
+                string index01 = Read(t.Data("prev/s/index01.html"));
+                Assert.Contains("<a href=\"contents003.html\">記事3</a>", index01);
+                Assert.Contains("<a href=\"index.html\">前へ</a>", index01);
+
+                string second = Read(t.Data("prev/s/contents002.html"));
+                Assert.Matches("本文2\\s*<br>\\s*2行目", second);
+                Assert.Contains("<a href=\"contents001.html\">←前</a>", second);
+                Assert.Contains("<a href=\"contents003.html\">次→</a>", second);
+                Assert.DoesNotContain("次→", Read(t.Data("prev/s/contents003.html")));
+                Assert.Equal("ErrorDocument 404 /404.php\r\nOptions -Indexes", File.ReadAllText(t.Data("prev/s/.htaccess")));
+                Assert.False(File.Exists(t.Data("prev/s/sitemap.xml")));
+            }
+        }
+
+        [Fact]
+        public void CategoryModeWritesCategoryPages()
+        {
+            using (var t = new TestData())
+            using (var f = new Form1())
+            {
+                SiteWithArticles(f, true);
+                string index = Read(t.Data("prev/s/index.html"));
+                Assert.Contains("<a href=\"category001.html\">c1</a>", index);
+                Assert.Contains("<a href=\"index01.html\">次へ</a>", index);
+                Assert.Contains("<a href=\"category003.html\">c2</a>", Read(t.Data("prev/s/index01.html")));
+                string category = Read(t.Data("prev/s/category002.html"));
+                Assert.Contains("<a href=\"contents002.html\">記事2</a>", category);
+                Assert.Contains("<a href=\"category001.html\">←前</a>", category);
+                Assert.Contains("<a href=\"category003.html\">次→</a>", category);
+                Assert.Contains("<a href=\"category003.html\">c2</a>", Read(t.Data("prev/s/contents003.html")));
+            }
+        }
+
         [Fact]
         public void BuildWritesPhpThenHtmlPages()
         {
