@@ -739,7 +739,7 @@ namespace WebBrowser
       this.label16.AutoSize = true;
       this.label16.Location = new System.Drawing.Point(8, 77);
       this.label16.Name = "label16";
-      this.label16.Text = "特集2";
+      this.label16.Text = "サブページ1 リンク";
       // 
       // top_txt2
       // 
@@ -753,7 +753,7 @@ namespace WebBrowser
       this.label17.AutoSize = true;
       this.label17.Location = new System.Drawing.Point(8, 103);
       this.label17.Name = "label17";
-      this.label17.Text = "特集3";
+      this.label17.Text = "サブページ2 リンク";
       // 
       // top_txt3
       // 
@@ -794,7 +794,7 @@ namespace WebBrowser
       this.label19.AutoSize = true;
       this.label19.Location = new System.Drawing.Point(8, 195);
       this.label19.Name = "label19";
-      this.label19.Text = "特集5";
+      this.label19.Text = "記事リンクの前";
       // 
       // top_txt5
       // 
@@ -835,7 +835,7 @@ namespace WebBrowser
       this.label21.AutoSize = true;
       this.label21.Location = new System.Drawing.Point(8, 287);
       this.label21.Name = "label21";
-      this.label21.Text = "特集7";
+      this.label21.Text = "サブページ3 リンク";
       // 
       // top_txt7
       // 
@@ -849,7 +849,7 @@ namespace WebBrowser
       this.label22.AutoSize = true;
       this.label22.Location = new System.Drawing.Point(8, 313);
       this.label22.Name = "label22";
-      this.label22.Text = "特集8";
+      this.label22.Text = "サブページ4 リンク";
       // 
       // top_txt8
       // 
@@ -863,7 +863,7 @@ namespace WebBrowser
       this.label23.AutoSize = true;
       this.label23.Location = new System.Drawing.Point(8, 339);
       this.label23.Name = "label23";
-      this.label23.Text = "特集9";
+      this.label23.Text = "サブページ5 リンク";
       // 
       // top_txt9
       // 
@@ -877,7 +877,7 @@ namespace WebBrowser
       this.label24.AutoSize = true;
       this.label24.Location = new System.Drawing.Point(8, 365);
       this.label24.Name = "label24";
-      this.label24.Text = "特集10";
+      this.label24.Text = "サブページ6 リンク";
       // 
       // top_txt10
       // 
@@ -891,7 +891,7 @@ namespace WebBrowser
       this.label25.AutoSize = true;
       this.label25.Location = new System.Drawing.Point(8, 391);
       this.label25.Name = "label25";
-      this.label25.Text = "特集11";
+      this.label25.Text = "サブページ7 リンク";
       // 
       // top_txt11
       // 
@@ -905,7 +905,7 @@ namespace WebBrowser
       this.label26.AutoSize = true;
       this.label26.Location = new System.Drawing.Point(8, 417);
       this.label26.Name = "label26";
-      this.label26.Text = "特集12";
+      this.label26.Text = "サブページ8 リンク";
       // 
       // top_txt12
       // 
@@ -919,7 +919,7 @@ namespace WebBrowser
       this.label27.AutoSize = true;
       this.label27.Location = new System.Drawing.Point(8, 443);
       this.label27.Name = "label27";
-      this.label27.Text = "特集13";
+      this.label27.Text = "サブページ9 リンク";
       // 
       // top_txt13
       // 
@@ -933,7 +933,7 @@ namespace WebBrowser
       this.label28.AutoSize = true;
       this.label28.Location = new System.Drawing.Point(8, 469);
       this.label28.Name = "label28";
-      this.label28.Text = "特集14";
+      this.label28.Text = "サブページ10 リンク";
       // 
       // top_txt14
       // 
