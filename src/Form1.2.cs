@@ -534,7 +534,7 @@ namespace WebBrowser
 
 				//トップ画像記述
 				try {
-					// Only the file name after the last backslash is used. The image is always
+					// Only the file name after the last separator is used. The image is always
 					// linked as "image/<name>", relative to the top page.
 					if(!"".Equals(topimage_txt.Text)) {
 						string t_img_name2 = Path.GetFileName(topimage_txt.Text);

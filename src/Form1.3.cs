@@ -286,7 +286,7 @@ namespace WebBrowser
 					}
 					catch(Exception){}
 
-					// Takes the part after the last backslash as the file name, e.g.
+					// Takes the part after the last path separator as the file name, e.g.
 					// "C:\pics\top.gif" gives "top.gif".
 					string SouceFileName = Path.GetFileName(topimage_txt.Text);
 
