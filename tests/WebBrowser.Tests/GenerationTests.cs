@@ -218,7 +218,7 @@ namespace WebBrowser.Tests
         }
 
         [Fact]
-        public void KeysColoursAndFeaturedTab()
+        public void KeysColoursEditorAndFeaturedTab()
         {
             using (var t = new TestData())
             using (var f = new Window())
@@ -238,6 +238,11 @@ namespace WebBrowser.Tests
 
                 TestData.CloseDialogs(() => Click(f, "button15"), DialogResult.OK);
                 Assert.Matches("^#[0-9A-F]{6}$", Find(f, "top_mark_txt_color").Text);
+
+                Find(f, "txt_mosttop").Text = "最上位\r\n2行";
+                var texts = TestData.CloseDialogs(() => Click(f, "button29"));
+                Assert.Contains(texts, s => s.Contains("最上位\r\n2行"));
+                Assert.Equal("最上位\r\n2行", Find(f, "txt_mosttop").Text);
 
                 Click(f, "btn_top");
                 Assert.Equal(1, ((TabControl)Find(f, "tabControl1")).SelectedIndex);
