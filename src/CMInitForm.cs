@@ -204,11 +204,11 @@ namespace WebBrowser
       {
         sound.Play(1);
         string p1 = php1_txt.Text;
-        p1 = p1.Replace("\r\n", "%%RN%%");
+        p1 = p1.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
         config.adsense = p1;
 
         string p2 = php2_txt.Text;
-        p2 = p2.Replace("\r\n", "%%RN%%");
+        p2 = p2.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
         config.adsense2 = p2;
 
         config.devID = this.rakuten_devID_txt.Text;

@@ -676,6 +676,8 @@ namespace WebBrowser
         {
             // 何も入力が無い場合は何も処理しない。
             if ("".Equals(str)) return "";
+            // A lone LF (Mono's TextBox) counts as a line break, the same as CRLF.
+            str = Regex.Replace(str, "(?<!\r)\n", "\r\n");
 
             // Line breaks after these block tags must not turn into <br>, since that would add
             // empty lines around lists and tables.

@@ -94,7 +94,7 @@ namespace WebBrowser
 
         private string GetText(TextBox textBox)
         {
-            return textBox.Text.Replace("\r\n", "%%RN%%");
+            return textBox.Text.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
         }
 
         private void SetCombo(ComboBox comboBox, string value)

@@ -24,7 +24,7 @@ namespace WebBrowser.Tests
                 form.SetForm(main);
                 form.Show();
                 GenerationTests.Find(form, "amazon_asoID_txt").Text = "ASSO";
-                GenerationTests.Find(form, "php2_txt").Text = "a\r\nb";
+                GenerationTests.Find(form, "php2_txt").Text = "a\nb";
                 TestData.CloseDialogs(() => GenerationTests.Click(form, "button30"), DialogResult.Yes);
                 form.Close();
 

@@ -128,10 +128,17 @@ namespace WebBrowser.Tests
                 Find(f, "amazon_asoID_txt").Text = "ASSO1";
                 Find(f, "amazon_sakey_txt").Text = "KEY1";
                 Find(f, "amazon_keyword_txt").Text = "本";
+                // Mono's TextBox breaks lines with a lone LF.
+                Find(f, "txt_mosttop").Text = "TOP1\nTOP2";
+                Find(f, "top_txt1").Text = "FREE1\nFREE2";
                 var texts = TestData.CloseDialogs(() => Click(f, "button1"));
                 Assert.Contains(texts, s => s.Contains("ホームページを作成しました"));
 
                 string php = Read(t.Data("hp/s/index.php"));
+                Assert.Contains("TOP1<br>\r\nTOP2<br>", php);
+                Assert.Contains("FREE1<br>\r\nFREE2<br>", php);
+                f.ReloadSites(0);
+                Assert.Equal("TOP1\r\nTOP2", Find(f, "txt_mosttop").Text);
                 Assert.StartsWith(new Emoji().GetEmoji(), php);
                 Assert.Contains("AFFI1", php);
                 Assert.Contains("ASSO1", php);
