@@ -195,8 +195,8 @@ namespace WebBrowser
 
     /// <summary>
     /// Runs on every way of closing: OK, Escape, the hidden button and the menu item. All of them
-    /// save. Line breaks are turned back into %%RN%% to match the load step. Any exception here is
-    /// discarded, so the window still closes.
+    /// save. Line breaks are turned back into %%RN%% to match the load step. An exception here is
+    /// shown, and the window still closes.
     /// </summary>
     private void Form1_FormClosing(object sender, FormClosingEventArgs e)
     {
@@ -218,8 +218,9 @@ namespace WebBrowser
         config.secret_access_key = this.amazon_sakey_txt.Text;
         config.Save();
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        MessageBox.Show("設定ファイルの保存に失敗しました。\r\n" + ex.Message, "エラー");
       }
     }
 

@@ -1090,8 +1090,7 @@ namespace WebBrowser
 						//カテゴリがない場合はここを通る(ただし同じカテゴリでもリンク記事を作りたい場合)
 						if(hyoudai.IndexOf(no_cate) >= 0) {
 							// The marker is cleared here, so the article page shows an empty
-							// category title. Because of this, the marker checks further down
-							// never match.
+							// category title and the category link below is left out.
 							hyoudai = "";
 						}
 						//タイトルからHTMLタグを除く
@@ -1172,7 +1171,7 @@ namespace WebBrowser
 						if("1".Equals(siteConfig.createDir_flg)) {
 							mokuji = "<a href=\"../" + GetH(htseat_cate, siteConfig.categoryFileName + mokuji_no) + ".php\">" + hyoudai + "</a>";
 						}
-						if(hyoudai.IndexOf(no_cate) >= 0) {//カテゴリがない場合はここを通る
+						if("".Equals(hyoudai)) {//カテゴリがない場合はここを通る
 							cont_disc = cont_disc.Replace("<%カテゴリリンク%><br>","");
 							cont_disc = cont_disc.Replace("<%カテゴリリンク%>","");
 						} else {

@@ -448,12 +448,13 @@ namespace WebBrowser
                         } // end for
                     }
 
-                    // The completion message appears only if every deletion succeeded; any
-                    // exception ends the cleanup silently part way through, with no message.
+                    // The completion message appears only if every deletion succeeded; an
+                    // exception ends the cleanup part way through and shows its message instead.
                     MessageBox.Show("ファイル・フォルダ掃除完了", "確認");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("ファイル・フォルダ掃除に失敗しました。\r\n" + ex.Message, "エラー");
                 }
             }
         } // パラメータファイルフォルダ掃除 メニュー

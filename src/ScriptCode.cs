@@ -83,9 +83,9 @@ namespace WebBrowser
 			ret = ret + "///////////////////////////////////////////" + "\r\n";
 			ret = ret + "" + "\r\n";
 			ret = ret + "$host = $_SERVER['HTTP_HOST'];" + "\r\n";
-			// dirname of a page at the site root gives "/" or "\", and trimming "/" keeps the URL
+			// dirname of a page at the site root gives "/" or "\", and trimming both keeps the URL
 			// from getting a double slash, e.g. "/index.php" rather than "//index.php".
-			ret = ret + "$uri  = rtrim(dirname($_SERVER['PHP_SELF']), \"/\");" + "\r\n";
+			ret = ret + "$uri  = rtrim(dirname($_SERVER['PHP_SELF']), \"/\\\\\");" + "\r\n";
 			ret = ret + "$extra = 'index.php';" + "\r\n";
 			ret = ret + "$url = 'http://'.$host.$uri.'/'.$extra;" + "\r\n";
 			ret = ret + "" + "\r\n";
@@ -115,9 +115,9 @@ namespace WebBrowser
 			ret = ret + "  $carrier= \"1\";	// i-mode" + "\r\n";
 			ret = ret + "} else if (preg_match(\"/(J\\-PHONE|Vodafone|MOT\\-[CV]980|SoftBank)/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// softbank" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $data) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $u_agent) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// ezweb" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $data) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $u_agent) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// willcom" + "\r\n";
 			ret = ret + "}" + "\r\n";
 			ret = ret + "" + "\r\n";
@@ -240,9 +240,9 @@ namespace WebBrowser
 			ret = ret + "  $carrier= \"1\";	// i-mode" + "\r\n";
 			ret = ret + "} else if (preg_match(\"/(J\\-PHONE|Vodafone|MOT\\-[CV]980|SoftBank)/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// softbank" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $data) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $u_agent) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// ezweb" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $data) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $u_agent) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// willcom" + "\r\n";
 			ret = ret + "}" + "\r\n";
 			ret = ret + "" + "\r\n";
@@ -404,9 +404,9 @@ namespace WebBrowser
 			ret = ret + "  $carrier= \"1\";	// i-mode" + "\r\n";
 			ret = ret + "} else if (preg_match(\"/(J\\-PHONE|Vodafone|MOT\\-[CV]980|SoftBank)/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// softbank" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $data) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/KDDI\\-/i\", $u_agent) || preg_match(\"/UP\\.Browser/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// ezweb" + "\r\n";
-			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $data) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
+			ret = ret + "} else if (preg_match(\"/^PDXGW/i\", $u_agent) || preg_match(\"/(DDIPOCKET|WILLCOM);/i\", $u_agent)) {" + "\r\n";
 			ret = ret + "  $carrier = \"1\";	// willcom" + "\r\n";
 			ret = ret + "}" + "\r\n";
 			ret = ret + "" + "\r\n";
@@ -553,6 +553,7 @@ namespace WebBrowser
 			ret = ret + "$ImageMode = \"small\";" + "\r\n";
 			ret = ret + "$IsComment = \"false\";" + "\r\n";
 			ret = ret + "$user_carrier = \"1\";" + "\r\n";
+			ret = ret + "$top = \"0\";" + "\r\n";
 			ret = ret + "" + "\r\n";
 			ret = ret + "///////////////////////////////////////////" + "\r\n";
 			ret = ret + "" + "\r\n";

@@ -20,6 +20,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Data.OleDb;
 using System.Web;
+using System.Reflection;
 
 namespace WebBrowser
 {
@@ -30,8 +31,8 @@ namespace WebBrowser
     {
         /// <summary>
         /// The shared instance, created when the type is first used; GetInstance hands out whatever
-        /// this field holds at the moment, and both Load and Replace assign a fresh SiteConfig to
-        /// it in their branch for a missing encrypted file.
+        /// this field holds at the moment. A Load for a missing encrypted file gives the loading
+        /// object the values of a fresh SiteConfig and leaves this field as it is.
         /// </summary>
         private static SiteConfig config = new SiteConfig();
 
@@ -942,9 +943,7 @@ namespace WebBrowser
         // インスタンス取得
         //-----------------------------------------------------------
         public static SiteConfig GetInstance() {
-            // Returns the static field's current value. A caller that stored an earlier result can
-            // hold a different object once Load or Replace has assigned a new SiteConfig to that
-            // field.
+            // Returns the static field's current value; Load and Replace leave that field as it is.
             return config;
         }
 
@@ -1162,9 +1161,8 @@ namespace WebBrowser
                 writer.WriteLine("font_size=" + font_size);
                 writer.WriteLine("home_url=" + home_url);
 
-                // The image keys and most of the name, directory and FTP keys that follow are read
-                // back from data[1] only. Their values keep everything up to the first '=' after
-                // the key, and anything after such an '=' is dropped on Load.
+                // The image, text, name, directory and FTP host, user, folder and URL keys that
+                // follow are read back through GetValue, so a value that holds '=' loads whole.
                 writer.WriteLine("image1=" + image1);
                 writer.WriteLine("image2=" + image2);
                 writer.WriteLine("image3=" + image3);
@@ -1250,8 +1248,6 @@ namespace WebBrowser
                 writer.WriteLine("ftpKind=" + ftpKind);
                 writer.WriteLine("ftpHost=" + ftpHost);
                 writer.WriteLine("ftpUser=" + ftpUser);
-                // Only ftpPassword among the FTP fields is read back through GetValue; ftpHost,
-                // ftpUser, ftpDir and the rest keep only their data[1] piece.
                 writer.WriteLine("ftpPassword=" + ("1".Equals(ftppassword_off) ? "" : ftpPassword));
                 writer.WriteLine("ftpDir=" + ftpDir);
                 writer.WriteLine("ftpPassive=" + ftpPassive);
@@ -1445,9 +1441,9 @@ namespace WebBrowser
                             }
                             else if (data[0].Equals("secret_access_key"))
                             {
-                                // Unlike accessID and assoID just above, this key takes data[1]
-                                // alone, so the loaded value stops at the first '=' after the key.
-                                this.secret_access_key = data[1];
+                                // Like accessID and assoID just above, the key keeps any '=' in
+                                // it, such as base64 padding.
+                                this.secret_access_key = GetValue(data);
                             }
                             else if (data[0].Equals("DateStr"))
                             {
@@ -1802,68 +1798,67 @@ namespace WebBrowser
                             }else if (data[0].Equals("google_sitemap")) {
                                 this.google_sitemap = GetValue(data);
                             } else if (data[0].Equals("image1")) {
-                                // The image keys, like the category, file name, directory and most
-                                // FTP keys below, take data[1] only, so their values end at the
-                                // next '='.
-                                this.image1 = data[1];
+                                // The image keys, like the text, file name, directory and FTP
+                                // host, user, folder and URL keys below, keep any '=' in the
+                                // value, as in a URL query.
+                                this.image1 = GetValue(data);
                             } else if (data[0].Equals("image2")) {
-                                this.image2 = data[1];
+                                this.image2 = GetValue(data);
                             } else if (data[0].Equals("image3")) {
-                                this.image3 = data[1];
+                                this.image3 = GetValue(data);
                             } else if (data[0].Equals("image4")) {
-                                this.image4 = data[1];
+                                this.image4 = GetValue(data);
                             } else if (data[0].Equals("image5")) {
-                                this.image5 = data[1];
+                                this.image5 = GetValue(data);
                             } else if (data[0].Equals("image6")) {
-                                this.image6 = data[1];
+                                this.image6 = GetValue(data);
                             } else if (data[0].Equals("image7")) {
-                                this.image7 = data[1];
+                                this.image7 = GetValue(data);
                             } else if (data[0].Equals("image8")) {
-                                this.image8 = data[1];
+                                this.image8 = GetValue(data);
                             } else if (data[0].Equals("image9")) {
-                                this.image9 = data[1];
+                                this.image9 = GetValue(data);
                             } else if (data[0].Equals("image10")) {
-                                this.image10 = data[1];
+                                this.image10 = GetValue(data);
                             }else if (data[0].Equals("category_next_string")) {
-                                this.category_next_string = data[1];
+                                this.category_next_string = GetValue(data);
                             } else if (data[0].Equals("category_prev_string")) {
-                                this.category_prev_string = data[1];
+                                this.category_prev_string = GetValue(data);
                             } else if (data[0].Equals("categoryPageNum")) {
                                 this.categoryPageNum = data[1];
                             } else if (data[0].Equals("IsCategorySame_string")) {
                                 this.IsCategorySame_string = data[1];
                             }else if( data[0].Equals("subpageFileName") ){
-                                this.subpageFileName = data[1];
+                                this.subpageFileName = GetValue(data);
                             }else if( data[0].Equals("categoryFileName") ){
-                                this.categoryFileName = data[1];
+                                this.categoryFileName = GetValue(data);
                             } else if (data[0].Equals("contentsFileName")) {
-                                this.contentsFileName = data[1];
+                                this.contentsFileName = GetValue(data);
                             }else if( data[0].Equals("createDir_flg") ){
                                 this.createDir_flg = data[1];
                             }else if( data[0].Equals("subpageDirName") ){
-                                this.subpageDirName = data[1];
+                                this.subpageDirName = GetValue(data);
                             }else if( data[0].Equals("categoryDirName") ){
-                                this.categoryDirName = data[1];
+                                this.categoryDirName = GetValue(data);
                             } else if (data[0].Equals("contentsDirName")) {
-                                this.contentsDirName = data[1];
+                                this.contentsDirName = GetValue(data);
                             }else if( data[0].Equals("ftpKind") ){
                                 this.ftpKind = data[1];
                             }else if( data[0].Equals("ftpHost") ){
-                                this.ftpHost = data[1];
+                                this.ftpHost = GetValue(data);
                             }else if( data[0].Equals("ftpUser") ){
-                                this.ftpUser = data[1];
+                                this.ftpUser = GetValue(data);
                             }else if( data[0].Equals("ftpPassword") ){
-                                // ftpPassword alone among the FTP keys goes through GetValue, so a
-                                // password containing '=' loads whole.
+                                // A password containing '=' loads whole.
                                 this.ftpPassword = GetValue(data);
                             }else if( data[0].Equals("ftpDir") ){
-                                this.ftpDir = data[1];
+                                this.ftpDir = GetValue(data);
                             }else if( data[0].Equals("ftpPassive") ){
                                 this.ftpPassive = data[1];
                             }else if( data[0].Equals("ftpFTPES") ){
                                 this.ftpFTPES = data[1];
                             }else if( data[0].Equals("httpUrl") ){
-                                this.httpUrl = data[1];
+                                this.httpUrl = GetValue(data);
                             }else if( data[0].Equals("ftppassword_off") ){
                                 this.ftppassword_off = data[1];
                             }else if (data[0].Equals("amazon_textEncode")) {
@@ -1874,7 +1869,9 @@ namespace WebBrowser
                        }
                     }
                 }else{
-                    config = new SiteConfig();
+                    // ファイルがなければ、このインスタンスを新しいSiteConfigの初期値にする
+                    SiteConfig defaults = new SiteConfig();
+                    foreach (FieldInfo field in typeof(SiteConfig).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) field.SetValue(this, field.GetValue(defaults));
                 }
             }catch(Exception e){
                   // A failure anywhere in the read, including decryption or a bad colour, shows
@@ -2040,7 +2037,7 @@ namespace WebBrowser
 
             // Works directly on the file, not on this instance's fields: decrypt, substitute in
             // the whole text, write, encrypt, delete the plain copy. Nothing here catches
-            // exceptions, so a failure reaches the caller.
+            // exceptions, so a failure reaches the caller. Without a file nothing changes.
             if (File.Exists(currentDir + "/param/" + DirName + "_config.ini.enc"))
             {
                  //復号化
@@ -2075,8 +2072,6 @@ namespace WebBrowser
                 // As in Save, only the encrypted copy is left on disk. This instance's fields do
                 // not change; a Load of the same DirName is needed to see the replaced values.
                 File.Delete(currentDir + "/param/" + DirName + "_config.ini");//暗号化前のファイルを削除
-            }else{
-                config = new SiteConfig();
             }
         }
 
@@ -2087,12 +2082,12 @@ namespace WebBrowser
         public bool IsReplaceOK( string str ){
             // The first entry "=<%>" makes any str that is a run of these characters, such as "="
             // or "<%", return false, because the test below asks whether str occurs inside the
-            // entry. The remaining entries are key names as written here, including IsCommet.
+            // entry. The remaining entries are the key names that Save writes.
             string[] keyList = {
                  "=<%>"
                 ,"loginname_off","password_off","window_width","window_height","zwindow_width","zwindow_height","free_version"
                  , "homeurl", "textColor", "bgColor", "hiTextColor", "hiBgColor", "henTextColor", "henBgColor"
-                 , "fontName", "ImageFormat", "app_path", "template_path", "afiID", "devID", "ImageMode", "aImageMode", "IsCommet"
+                 , "fontName", "ImageFormat", "app_path", "template_path", "afiID", "devID", "ImageMode", "aImageMode", "IsComment"
                  , "Carrier", "accessID", "assoID", "secret_access_key", "DateStr", "ClickCount", "fontSize", "threadSleep", "title"
                  , "imagedir", "info", "keywords", "description", "color_text", "color_link", "color_alink", "color_vlink"
                  , "color_bgcolor", "color_hr", "copyright", "mailto", "about_txt1", "about_txt2", "auth_txt1", "auth_txt2"
@@ -2104,6 +2099,19 @@ namespace WebBrowser
                  , "next_string", "prev_string", "content_next_string", "content_prev_string", "htmlTemp_About", "htmlTemp_FAQ", "htmlTemp_PP"
                  , "htmlTemp_detail", "htmlTemp_top", "htmlTemp_auth", "htmlTemp_category", "otoiawase", "rakuten_flg", "rakuten_keyword","amazon_keyword" 
                  , "font_size", "home_url", "top_pass", "temp_mode", "UseCategoryPage", "htaccess", "google_htmlfile", "google_sitemap"
+                 , "UseCategoryDisplay", "IsCategorySame_string", "access_txt1", "google_analytics1_txt", "google_analytics2_txt", "hr_size", "hr_width"
+                 , "top_txt8", "top_txt9", "top_txt10", "top_txt11", "top_txt12", "top_txt13", "top_txt14"
+                 , "cm_txt1", "cm_txt2", "cm_txt3", "cm_txt4", "flink_txt1", "flink_txt2", "flink_txt3"
+                 , "htmlTemp_s4_PP", "htmlTemp_s5_PP", "htmlTemp_s6_PP", "htmlTemp_s7_PP", "htmlTemp_s8_PP", "htmlTemp_s9_PP", "htmlTemp_s10_PP"
+                 , "pp_s4_txt1", "pp_s4_txt2", "pp_s5_txt1", "pp_s5_txt2", "pp_s6_txt1", "pp_s6_txt2", "pp_s7_txt1", "pp_s7_txt2"
+                 , "pp_s8_txt1", "pp_s8_txt2", "pp_s9_txt1", "pp_s9_txt2", "pp_s10_txt1", "pp_s10_txt2"
+                 , "image1", "image2", "image3", "image4", "image5", "image6", "image7", "image8", "image9", "image10"
+                 , "category_next_string", "category_prev_string", "categoryPageNum", "createDir_flg"
+                 , "subpageFileName", "categoryFileName", "contentsFileName", "subpageDirName", "categoryDirName", "contentsDirName"
+                 , "subpage1FileName", "subpage2FileName", "subpage3FileName", "subpage4FileName", "subpage5FileName"
+                 , "subpage6FileName", "subpage7FileName", "subpage8FileName", "subpage9FileName", "subpage10FileName"
+                 , "ftpKind", "ftpHost", "ftpUser", "ftpPassword", "ftpDir", "ftpPassive", "ftpFTPES", "httpUrl", "ftppassword_off"
+                 , "amazon_textEncode", "rakuten_textEncode"
             };
             // Scans the list in order and stops at the first entry that contains str. The result
             // is a single yes or no; the matching key is not reported.

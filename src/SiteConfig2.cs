@@ -11,6 +11,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Text;
 
 namespace WebBrowser
@@ -99,9 +100,8 @@ namespace WebBrowser
 		public string accessID = "";
 		public string assoID = "";
 		/// <summary>
-		/// Load copies only the first '='-separated segment after the key into this field, unlike
-		/// most keys, which rejoin every segment through GetValue; for example, a stored a=b comes
-		/// back as a.
+		/// Load rejoins every '='-separated segment after the key through GetValue, so a stored a=b
+		/// comes back as a=b.
 		/// </summary>
 		public string secret_access_key = "";
 		/// <summary>
@@ -303,7 +303,7 @@ namespace WebBrowser
 		/// </summary>
 		public string UseCategoryPage="0";
 		/// <summary>
-		/// Load copies only the first '='-separated segment for this key, as it does for
+		/// Load rejoins every '='-separated segment for this key, as it does for
 		/// secret_access_key; reset clears this field and the two after it.
 		/// </summary>
 		public string htaccess = "";
@@ -938,9 +938,7 @@ namespace WebBrowser
 
 		// クラスのインスタンスを返す
 		public static SiteConfig2 GetInstance(){
-			// Returns the instance created when the class is initialised. Load's else branch can
-			// replace that static instance, so a caller that cached an earlier return keeps the
-			// old object.
+			// Returns the instance created when the class is initialised; Load leaves it in place.
 			return config;
 		}
 
@@ -1208,8 +1206,8 @@ namespace WebBrowser
 			// Written as the text it holds, 0 by default.
 			writer.WriteLine("UseCategoryPage=" + this.UseCategoryPage);
 
-			// Written raw; Load reads only the first '='-separated segment back for htaccess, but
-			// rejoins all segments for the two Google fields.
+			// Written raw; Load rejoins all '='-separated segments for htaccess and the two Google
+			// fields.
 			writer.WriteLine("htaccess=" + this.htaccess);
 			writer.WriteLine("google_htmlfile=" + this.google_htmlfile);
 			writer.WriteLine("google_sitemap=" + this.google_sitemap);
@@ -1303,7 +1301,7 @@ namespace WebBrowser
 						else if(ss3[0].Equals("Carrier"))	{ this.Carrier = GetValue(ss3);	    }
 						else if(ss3[0].Equals("accessID"))	{ this.accessID = GetValue(ss3);	    }
 						else if(ss3[0].Equals("assoID"))	{ this.assoID = GetValue(ss3);	    }
-						else if(ss3[0].Equals("secret_access_key"))	{ this.secret_access_key = ss3[1];	    }
+						else if(ss3[0].Equals("secret_access_key"))	{ this.secret_access_key = GetValue(ss3);	    }
 						else if(ss3[0].Equals("DateStr")){ this.DateStr = GetValue(ss3);	    }
 						else if(ss3[0].Equals("ClickCount")){ this.ClickCount = GetValue(ss3);	    }
 						else if(ss3[0].Equals("fontSize"))	{
@@ -1416,7 +1414,7 @@ namespace WebBrowser
 						else if(ss3[0].Equals("home_url")){ this.home_url = GetValue(ss3);}
 						else if(ss3[0].Equals("temp_mode")){ this.temp_mode = GetValue(ss3);}
 						else if(ss3[0].Equals("UseCategoryPage")){ this.UseCategoryPage = GetValue(ss3);}
-						else if(ss3[0].Equals("htaccess")){ this.htaccess = ss3[1];}
+						else if(ss3[0].Equals("htaccess")){ this.htaccess = GetValue(ss3);}
 						else if(ss3[0].Equals("google_htmlfile")){ this.google_htmlfile = GetValue(ss3);}
 						else if(ss3[0].Equals("google_sitemap")){ this.google_sitemap = GetValue(ss3);}
 					}
@@ -1425,10 +1423,10 @@ namespace WebBrowser
 				// only the encrypted file stays on disk after a successful Load.
 				System.IO.File.Delete(bpath + @"/param/" + DirName+"_config.ini");
 			}else{
-				// When no encrypted file exists, the static instance that GetInstance returns is
-				// replaced by a new default object, while this object keeps the reset values and
-				// base templates applied above.
-				config = new SiteConfig2();
+				// When no encrypted file exists, this object takes every value of a new default
+				// object, so nothing of a site loaded earlier stays.
+				SiteConfig2 defaults = new SiteConfig2();
+				foreach (FieldInfo field in typeof(SiteConfig2).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) field.SetValue(this, field.GetValue(defaults));
 			}
 		}
 

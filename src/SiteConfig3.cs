@@ -17,6 +17,7 @@ using System.Web;
 using System.Text;
 using System.Xml.XPath;
 using System.IO;
+using System.Reflection;
 
 namespace WebBrowser
 {
@@ -1177,9 +1178,6 @@ namespace WebBrowser
         public static SiteConfig3 GetInstance()
         {
             // Returns the instance made by the static initialiser when the type is first used.
-            // Load assigns a new object to that same static field when no settings file exists, so
-            // a reference taken before such a Load and one taken after it can be different
-            // objects.
             return config;
         }
 
@@ -1688,7 +1686,7 @@ namespace WebBrowser
                         } else if(text3[0].Equals("assoID")) { // ａｓｓｏＩＤ
                             assoID = GetValue(text3);
                         } else if(text3[0].Equals("secret_access_key")) { // パスワード
-                            secret_access_key = text3[1];
+                            secret_access_key = GetValue(text3);
                         } else if(text3[0].Equals("DateStr")) { // 公開日
                             DateStr = GetValue(text3);
                         } else if(text3[0].Equals("ClickCount")) { // クリック上限
@@ -2100,7 +2098,7 @@ namespace WebBrowser
                         }
                         else if (text3[0].Equals("htaccess"))
                         { // .htaccess
-                            htaccess = text3[1];
+                            htaccess = GetValue(text3);
                         }
                         else if (text3[0].Equals("google_htmlfile"))
                         { // Google確認用HTMLファイル
@@ -2121,7 +2119,8 @@ namespace WebBrowser
 
             } else {
                 // 設定ファイルがない場合はコンストラクタ初期化
-                config = new SiteConfig3();
+                SiteConfig3 defaults = new SiteConfig3();
+                foreach (FieldInfo field in typeof(SiteConfig3).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) field.SetValue(this, field.GetValue(defaults));
             }
         }
 

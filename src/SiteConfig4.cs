@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 
 namespace WebBrowser
 {
@@ -226,7 +227,7 @@ namespace WebBrowser
             // Placeholders of the form <%...%> are left in the template literally. The markers
             // must stay byte-for-byte the same as the ones the page generator looks for, including
             // full-width digits and brackets.
-            htmlTemp_About_Base = "<!DOCTYPE html PUBLIC \" -//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
+            htmlTemp_About_Base = "<!DOCTYPE html PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
             htmlTemp_About_Base += "<html lang=\"ja\">\r\n";
             htmlTemp_About_Base += "<head>\r\n";
             htmlTemp_About_Base += "<title><%サイトタイトル%> <%サブページ１タイトル%></title>\r\n";
@@ -268,7 +269,7 @@ namespace WebBrowser
             htmlTemp_About_Base += "</body>\r\n";
             htmlTemp_About_Base += "</html>\r\n";
 
-            htmlTemp_FAQ_Base = "<!DOCTYPE html PUBLIC \" -//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
+            htmlTemp_FAQ_Base = "<!DOCTYPE html PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
             htmlTemp_FAQ_Base += "<html lang=\"ja\">\r\n";
             htmlTemp_FAQ_Base += "<head>\r\n";
             htmlTemp_FAQ_Base += "<title><%サイトタイトル%> <%サブページ２タイトル%></title>\r\n";
@@ -311,7 +312,7 @@ namespace WebBrowser
             htmlTemp_FAQ_Base += "</body>\r\n";
             htmlTemp_FAQ_Base += "</html>\r\n";
 
-            htmlTemp_PP_Base = "<!DOCTYPE html PUBLIC \" -//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
+            htmlTemp_PP_Base = "<!DOCTYPE html PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
             htmlTemp_PP_Base += "<html lang=\"ja\">\r\n";
             htmlTemp_PP_Base += "<head>\r\n";
             htmlTemp_PP_Base += "<title><%サイトタイトル%> <%サブページ３タイトル%></title>\r\n";
@@ -354,7 +355,7 @@ namespace WebBrowser
             htmlTemp_PP_Base += "</body>\r\n";
             htmlTemp_PP_Base += "</html>\r\n";
 
-            htmlTemp_s4_PP_Base = "<!DOCTYPE html PUBLIC \" -//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
+            htmlTemp_s4_PP_Base = "<!DOCTYPE html PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
             htmlTemp_s4_PP_Base += "<html lang=\"ja\">\r\n";
             htmlTemp_s4_PP_Base += "<head>\r\n";
             htmlTemp_s4_PP_Base += "<title><%サイトタイトル%> <%サブページ４タイトル%></title>\r\n";
@@ -398,7 +399,7 @@ namespace WebBrowser
             htmlTemp_s4_PP_Base += "</html>\r\n";
 
 
-            htmlTemp_s5_PP_Base = "<!DOCTYPE html PUBLIC \" -//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
+            htmlTemp_s5_PP_Base = "<!DOCTYPE html PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n";
             htmlTemp_s5_PP_Base += "<html lang=\"ja\">\r\n";
             htmlTemp_s5_PP_Base += "<head>\r\n";
             htmlTemp_s5_PP_Base += "<title><%サイトタイトル%> <%サブページ５タイトル%></title>\r\n";
@@ -828,9 +829,7 @@ namespace WebBrowser
         }
 
         /// <summary>
-        /// Returns the shared static instance. Load and Replace can replace that instance with a
-        /// new default object when the site file is absent. A caller that kept an earlier reference
-        /// still holds the old object.
+        /// Returns the shared static instance; Load and Replace leave it in place.
         /// </summary>
         public static SiteConfig4 GetInstance()
         {
@@ -840,8 +839,7 @@ namespace WebBrowser
         /// <summary>
         /// Rebuilds a value that Split('=') cut into pieces by joining every piece after the key
         /// with "=". For example, "homeurl=a=b" splits into ["homeurl","a","b"] and comes back as
-        /// "a=b". For ["key",""] it returns "". Keys that Load reads through data[1] instead do not
-        /// get this rejoin and keep only the text before the next "=".
+        /// "a=b". For ["key",""] it returns "".
         /// </summary>
         private string GetValue(string[] data)
         {
@@ -936,8 +934,6 @@ namespace WebBrowser
             sw.WriteLine("Carrier=" + Carrier);
             sw.WriteLine("accessID=" + accessID);
             sw.WriteLine("assoID=" + assoID);
-            // Load reads this key through data[1] only, so any "=" inside the value cuts it there
-            // on reload.
             sw.WriteLine("secret_access_key=" + secret_access_key);
             sw.WriteLine("DateStr=" + DateStr);
             sw.WriteLine("ClickCount=" + ClickCount);
@@ -1330,8 +1326,7 @@ namespace WebBrowser
                         }
                         else if (data[0].Equals("secret_access_key"))
                         {
-                            // Reads data[1] only, so any text after a second "=" is not kept.
-                            secret_access_key = data[1];
+                            secret_access_key = GetValue(data);
                         }
                         else if (data[0].Equals("DateStr"))
                         {
@@ -1782,53 +1777,53 @@ namespace WebBrowser
                         }
                         else if (data[0].Equals("image1"))
                         {
-                            // image1 through contentsFileName read data[1] rather than GetValue,
-                            // so each keeps only the text up to the next "=".
-                            image1 = data[1];
+                            // image1 through contentsFileName, but for the page count and the
+                            // same-category flag, keep any "=" in the value, as in a URL query.
+                            image1 = GetValue(data);
                         }
                         else if (data[0].Equals("image2"))
                         {
-                            image2 = data[1];
+                            image2 = GetValue(data);
                         }
                         else if (data[0].Equals("image3"))
                         {
-                            image3 = data[1];
+                            image3 = GetValue(data);
                         }
                         else if (data[0].Equals("image4"))
                         {
-                            image4 = data[1];
+                            image4 = GetValue(data);
                         }
                         else if (data[0].Equals("image5"))
                         {
-                            image5 = data[1];
+                            image5 = GetValue(data);
                         }
                         else if (data[0].Equals("image6"))
                         {
-                            image6 = data[1];
+                            image6 = GetValue(data);
                         }
                         else if (data[0].Equals("image7"))
                         {
-                            image7 = data[1];
+                            image7 = GetValue(data);
                         }
                         else if (data[0].Equals("image8"))
                         {
-                            image8 = data[1];
+                            image8 = GetValue(data);
                         }
                         else if (data[0].Equals("image9"))
                         {
-                            image9 = data[1];
+                            image9 = GetValue(data);
                         }
                         else if (data[0].Equals("image10"))
                         {
-                            image10 = data[1];
+                            image10 = GetValue(data);
                         }
                         else if (data[0].Equals("category_next_string"))
                         {
-                            category_next_string = data[1];
+                            category_next_string = GetValue(data);
                         }
                         else if (data[0].Equals("category_prev_string"))
                         {
-                            category_prev_string = data[1];
+                            category_prev_string = GetValue(data);
                         }
                         else if (data[0].Equals("categoryPageNum"))
                         {
@@ -1842,15 +1837,15 @@ namespace WebBrowser
 
                         else if (data[0].Equals("subpageFileName"))
                         {
-                            subpageFileName = data[1];
+                            subpageFileName = GetValue(data);
                         }
                         else if (data[0].Equals("categoryFileName"))
                         {
-                            categoryFileName = data[1];
+                            categoryFileName = GetValue(data);
                         }
                         else if (data[0].Equals("contentsFileName"))
                         {
-                            contentsFileName = data[1];
+                            contentsFileName = GetValue(data);
                         }
 
 
@@ -1864,10 +1859,10 @@ namespace WebBrowser
             }
             else
             {
-                // When no file exists, the shared static instance is replaced with a new default
-                // object. This instance keeps the defaults set by reset and the template copies
-                // above.
-                config = new SiteConfig4();
+                // When no file exists, this instance takes every value of a new default object,
+                // so nothing of a site loaded earlier stays.
+                SiteConfig4 defaults = new SiteConfig4();
+                foreach (FieldInfo field in typeof(SiteConfig4).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) field.SetValue(this, field.GetValue(defaults));
             }
 
         }
@@ -2067,12 +2062,6 @@ namespace WebBrowser
                 // plain file stays in param.
                 File.Delete(name + "/" + DirName + "_config.ini");
             }
-            else
-            {
-                // When no file exists, nothing is replaced, and the shared static instance is
-                // reset to a new default object.
-                config = new SiteConfig4();
-            }
         }
 
         /// <summary>
@@ -2109,7 +2098,7 @@ namespace WebBrowser
 	    "devID",
 	    "ImageMode",
 	    "aImageMode",
-	    "IsCommet",
+	    "IsComment",
 	    "Carrier",
         "accessID",
 	    "assoID",
@@ -2219,7 +2208,56 @@ namespace WebBrowser
 	    "htaccess",
 
 	    "google_htmlfile",
-	    "google_sitemap"};
+	    "google_sitemap",
+
+	    "UseCategoryDisplay",
+	    "IsCategorySame_string",
+	    "access_txt1",
+	    "google_analytics1_txt",
+	    "google_analytics2_txt",
+	    "hr_size",
+	    "hr_width",
+	    "top_txt8",
+	    "top_txt9",
+	    "top_txt10",
+	    "top_txt11",
+	    "top_txt12",
+	    "top_txt13",
+	    "top_txt14",
+	    "cm_txt1",
+	    "cm_txt2",
+	    "cm_txt3",
+	    "cm_txt4",
+	    "flink_txt1",
+	    "flink_txt2",
+	    "flink_txt3",
+	    "htmlTemp_s4_PP",
+	    "htmlTemp_s5_PP",
+	    "htmlTemp_s6_PP",
+	    "htmlTemp_s7_PP",
+	    "htmlTemp_s8_PP",
+	    "htmlTemp_s9_PP",
+	    "htmlTemp_s10_PP",
+	    "pp_s4_txt1",
+	    "pp_s4_txt2",
+	    "pp_s5_txt1",
+	    "pp_s5_txt2",
+	    "image1",
+	    "image2",
+	    "image3",
+	    "image4",
+	    "image5",
+	    "image6",
+	    "image7",
+	    "image8",
+	    "image9",
+	    "image10",
+	    "category_next_string",
+	    "category_prev_string",
+	    "categoryPageNum",
+	    "subpageFileName",
+	    "categoryFileName",
+	    "contentsFileName"};
 
             for (int i = 0; i < txtIni.Length; i++)
             {

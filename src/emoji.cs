@@ -255,13 +255,11 @@ namespace WebBrowser {
 			list.Add("\uE744");
 			list.Add("\uE745");
 			list.Add("\uE746");
-			// This repeated character keeps the slot count at 252 so later entries stay aligned
-			// with lines 237 to 252 of the data file.
-			list.Add("\uE747");
 			list.Add("\uE747");
 			list.Add("\uE748");
 			list.Add("\uE749");
 			list.Add("\uE74A");
+			list.Add("\uE74B");
 			list.Add("\uE74C");
 			list.Add("\uE74D");
 			list.Add("\uE74E");
@@ -286,7 +284,7 @@ namespace WebBrowser {
 		public string GetEmoji() {
 			// The dummy "" pushed first makes $emoji_array[1] the first data line, so codes stay
 			// 1-based like Convert's numbers. rtrim strips the CRLF written by GetEmojiTxt before
-			// the comma split. Column 1 is echoed for docomo and every unrecognised carrier.
+			// the CSV split. Column 1 is echoed for docomo and every unrecognised carrier.
 			// Column 2 is used for au: a pure number becomes an img localsrc tag, and anything
 			// else is echoed as text. Column 3 is used for the carrier tagged "softback": a value
 			// starting with an uppercase letter is wrapped in ESC $ ... SI, and anything else is
@@ -303,7 +301,7 @@ namespace WebBrowser {
 				+ "$contents = @file($emoji_data);\r\n"
 				+ "foreach($contents as $line){\r\n"
 				+ "$line = rtrim( $line );\r\n"
-				+ "$emoji_array[] = explode(\",\", $line);\r\n"
+				+ "$emoji_array[] = str_getcsv($line);\r\n"
 				+ "}\r\n"
 				+ "\r\n"
 				+ "\r\n"
@@ -377,9 +375,8 @@ namespace WebBrowser {
 		/// character at emojiArray[n-1], and the line count must stay 252 to match the range check.
 		/// </summary>
 		public string GetEmojiTxt() {
-			// The helper splits on every comma with explode and does no CSV unquoting. Any value
-			// containing a comma or quote therefore changes the fields that PHP sees for that
-			// line.
+			// The helper reads each line with str_getcsv, so a value holding a comma or a quote
+			// is written in CSV quotes, with the quote doubled.
 			string c = "1,\uE63E,44,Gj\r\n"
 				+ "2,\uE63F,107,Gi\r\n"
 				+ "3,\uE640,95,Gk\r\n"
@@ -616,10 +613,10 @@ namespace WebBrowser {
 				+ "234,\uE745,434,Oe\r\n"
 				+ "235,\uE746,811,E0\r\n"
 				+ "236,\uE747,133,E8\r\n"
-				+ "237,\uE747,235,GP\r\n"
-				+ "238,\uE748,244,Ob\r\n"
-				+ "239,\uE749,239,Gf\r\n"
-				+ "240,\uE74A,400,O+\uE74B\r\n"
+				+ "237,\uE748,235,GP\r\n"
+				+ "238,\uE749,244,Ob\r\n"
+				+ "239,\uE74A,239,Gf\r\n"
+				+ "240,\uE74B,400,O+\r\n"
 				+ "241,\uE74C,333,O`\r\n"
 				+ "242,\uE74D,424,OY\r\n"
 				+ "243,\uE74E,812,［カタツムリ］\r\n"

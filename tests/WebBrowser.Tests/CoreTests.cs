@@ -93,12 +93,20 @@ namespace WebBrowser.Tests
                 Assert.Equal("<html>%%RN%%<%サイトタイトル%>%%RN%%</html>", sc.htmlTemp_top);
 
                 Assert.False(sc.IsReplaceOK("title"));
+                Assert.False(sc.IsReplaceOK("IsComment"));
+                Assert.False(sc.IsReplaceOK("ftpHost"));
                 Assert.True(sc.IsReplaceOK("タイトル1"));
                 sc.Replace("s2", "タイトル1", "新タイトル");
                 sc.Load("s2");
                 Assert.Equal("新タイトル", sc.title);
                 sc.Load("s1");
                 Assert.Equal("タイトル1", sc.title);
+
+                // A site with no file: this object gets the defaults, and the shared one stays.
+                sc.Replace("none", "タイトル1", "x");
+                sc.Load("none");
+                Assert.Same(sc, SiteConfig.GetInstance());
+                Assert.Equal("ﾎﾑﾍﾟﾀｲﾄﾙ", sc.title);
             }
         }
 
@@ -107,19 +115,40 @@ namespace WebBrowser.Tests
         {
             using (var t = new TestData())
             {
+                // Values holding '=' load whole; a site with no file gives this object the defaults.
                 SiteConfig2 c2 = SiteConfig2.GetInstance();
-                c2.title = "二"; c2.Save("x"); c2.title = ""; c2.Load("x");
+                c2.title = "二"; c2.htaccess = "RewriteRule ^a$ b.php?x=1"; c2.secret_access_key = "k=";
+                c2.Save("x"); c2.title = ""; c2.Load("x");
                 Assert.Equal("二", SiteConfig2.GetInstance().title);
+                Assert.Equal("RewriteRule ^a$ b.php?x=1", c2.htaccess);
+                Assert.Equal("k=", c2.secret_access_key);
+                c2.Load("none");
+                Assert.Equal("", c2.secret_access_key);
+                Assert.Same(c2, SiteConfig2.GetInstance());
 
                 SiteConfig3 c3 = SiteConfig3.GetInstance();
-                c3.title = "三"; c3.Save("x"); c3.FileCopy("x", "y"); c3.title = ""; c3.Load("y");
+                c3.title = "三"; c3.htaccess = "a=b"; c3.secret_access_key = "k=";
+                c3.Save("x"); c3.FileCopy("x", "y"); c3.title = ""; c3.Load("y");
                 Assert.Equal("三", SiteConfig3.GetInstance().title);
+                Assert.Equal("a=b", c3.htaccess);
+                Assert.Equal("k=", c3.secret_access_key);
+                c3.Load("none");
+                Assert.Equal("", c3.secret_access_key);
+                Assert.Same(c3, SiteConfig3.GetInstance());
 
                 SiteConfig4 c4 = SiteConfig4.GetInstance();
-                c4.title = "四"; c4.Save("x");
+                c4.title = "四"; c4.image1 = "http://x/i.php?id=7"; c4.secret_access_key = "k=";
+                c4.Save("x");
+                Assert.False(c4.IsReplaceOK("image2"));
                 c4.Replace("x", "四", "よん");
                 c4.Load("x");
                 Assert.Equal("よん", SiteConfig4.GetInstance().title);
+                Assert.Equal("http://x/i.php?id=7", c4.image1);
+                Assert.Equal("k=", c4.secret_access_key);
+                c4.Replace("none", "よん", "x");
+                c4.Load("none");
+                Assert.Equal("", c4.secret_access_key);
+                Assert.Same(c4, SiteConfig4.GetInstance());
             }
         }
 
@@ -129,12 +158,14 @@ namespace WebBrowser.Tests
             using (var t = new TestData())
             {
                 Config.GetInstance().afiID = "affi";
+                Config.GetInstance().secret_access_key = "KEY/ab==";
                 using (var f = new Form1())
                 {
                     f.Show();
                     Assert.True(f.CreateSite("mysite", "私のサイト"));
                     Assert.False(TestData.CloseDialogs(() => Assert.False(f.CreateSite("mysite", "x"))).Count == 0);
                     f.Controls.Find("top_txt1", true)[0].Text = "特集\r\n2行";
+                    f.Controls.Find("image1_txt", true)[0].Text = "http://img.example/i.php?id=7";
                     TestData.CloseDialogs(() => ((Button)f.Controls.Find("button1", true)[0]).PerformClick());
                 }
                 MySite.GetInstance().Load();
@@ -142,6 +173,8 @@ namespace WebBrowser.Tests
                 {
                     Assert.Equal("特集\r\n2行", f.Controls.Find("top_txt1", true)[0].Text);
                     Assert.Equal("affi", f.Controls.Find("rakuten_affiID_txt", true)[0].Text);
+                    Assert.Equal("KEY/ab==", f.Controls.Find("amazon_sakey_txt", true)[0].Text);
+                    Assert.Equal("http://img.example/i.php?id=7", f.Controls.Find("image1_txt", true)[0].Text);
                     Assert.Equal("私のサイト", SiteConfig.GetInstance().title);
                 }
             }

@@ -183,6 +183,25 @@ namespace WebBrowser.Tests
         }
 
         [Fact]
+        public void EmojiHelperShowsSoftBankCodesThatHoldQuoteOrComma()
+        {
+            using (var t = new TestData())
+            {
+                var emoji = new Emoji();
+                Encoding sjis = Encoding.GetEncoding(932);
+                File.WriteAllText(t.Root + "emoji.txt", emoji.GetEmojiTxt(), sjis);
+                File.WriteAllText(t.Root + "index.php", emoji.GetEmoji() + emoji.Convert("\uE661\uE68D"), sjis);
+                var start = new System.Diagnostics.ProcessStartInfo("php", "index.php")
+                    { WorkingDirectory = t.Root, UseShellExecute = false, RedirectStandardOutput = true };
+                start.EnvironmentVariables["HTTP_USER_AGENT"] = "SoftBank/1.0";
+                using (var php = System.Diagnostics.Process.Start(start))
+                {
+                    Assert.Equal("\u001B$F\"\u000F\u001B$F,\u000F", php.StandardOutput.ReadToEnd());
+                }
+            }
+        }
+
+        [Fact]
         public void ToolMenuStartsToolOrAsksForIt()
         {
             using (var t = new TestData())
