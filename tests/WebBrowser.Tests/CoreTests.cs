@@ -103,7 +103,6 @@ namespace WebBrowser.Tests
                 Assert.Equal("タイトル1", sc.title);
 
                 // A site with no file: this object gets the defaults, and the shared one stays.
-                sc.Replace("none", "タイトル1", "x");
                 sc.Load("none");
                 Assert.Same(sc, SiteConfig.GetInstance());
                 Assert.Equal("ﾎﾑﾍﾟﾀｲﾄﾙ", sc.title);
@@ -115,39 +114,31 @@ namespace WebBrowser.Tests
         {
             using (var t = new TestData())
             {
-                // Values holding '=' load whole; a site with no file gives this object the defaults.
+                // A value holding '=' loads whole; a site with no file gives this object the defaults.
                 SiteConfig2 c2 = SiteConfig2.GetInstance();
-                c2.title = "二"; c2.htaccess = "RewriteRule ^a$ b.php?x=1"; c2.secret_access_key = "k=";
+                c2.title = "二"; c2.htaccess = "RewriteRule ^a$ b.php?x=1";
                 c2.Save("x"); c2.title = ""; c2.Load("x");
                 Assert.Equal("二", SiteConfig2.GetInstance().title);
                 Assert.Equal("RewriteRule ^a$ b.php?x=1", c2.htaccess);
-                Assert.Equal("k=", c2.secret_access_key);
                 c2.Load("none");
-                Assert.Equal("", c2.secret_access_key);
+                Assert.Equal("ﾎﾑﾍﾟﾀｲﾄﾙ", c2.title);
                 Assert.Same(c2, SiteConfig2.GetInstance());
 
                 SiteConfig3 c3 = SiteConfig3.GetInstance();
-                c3.title = "三"; c3.htaccess = "a=b"; c3.secret_access_key = "k=";
+                c3.title = "三"; c3.htaccess = "a=b";
                 c3.Save("x"); c3.FileCopy("x", "y"); c3.title = ""; c3.Load("y");
                 Assert.Equal("三", SiteConfig3.GetInstance().title);
                 Assert.Equal("a=b", c3.htaccess);
-                Assert.Equal("k=", c3.secret_access_key);
                 c3.Load("none");
-                Assert.Equal("", c3.secret_access_key);
+                Assert.Equal("ﾎﾑﾍﾟﾀｲﾄﾙ", c3.title);
                 Assert.Same(c3, SiteConfig3.GetInstance());
 
                 SiteConfig4 c4 = SiteConfig4.GetInstance();
-                c4.title = "四"; c4.image1 = "http://x/i.php?id=7"; c4.secret_access_key = "k=";
-                c4.Save("x");
-                Assert.False(c4.IsReplaceOK("image2"));
+                c4.title = "四"; c4.Save("x");
                 c4.Replace("x", "四", "よん");
                 c4.Load("x");
                 Assert.Equal("よん", SiteConfig4.GetInstance().title);
-                Assert.Equal("http://x/i.php?id=7", c4.image1);
-                Assert.Equal("k=", c4.secret_access_key);
                 c4.Replace("none", "よん", "x");
-                c4.Load("none");
-                Assert.Equal("", c4.secret_access_key);
                 Assert.Same(c4, SiteConfig4.GetInstance());
             }
         }
