@@ -140,18 +140,18 @@ namespace WebBrowser
 				baseContents = baseContents.Replace("<%タイトル%>",title);
 
 				//罫線記述
-				string kk = "";
-				string hrsime = "";
-				string hrshousi = "";
+				string hrString = "";
+				string hrSizeAttr = "";
+				string hrWidthAttr = "";
 	            // SelectedItem is read without a null check, so each combo box used here must have
 	            // a selection, or the outer catch stops the whole build.
 	            string hrsize = hrSize_cmb.SelectedItem.ToString();
 				if(!"指定しない".Equals(hrsize)) {
-					hrsime = "size=" + hrsize;
+					hrSizeAttr = "size=" + hrsize;
 				}
 				string hrwidth = hrWidth_cmb.SelectedItem.ToString();
 				if(!"指定しない".Equals(hrwidth)) {
-					hrshousi = "width=" + hrwidth;
+					hrWidthAttr = "width=" + hrwidth;
 				}
 
 				// Attributes are joined with a leading space each. For example color "#ccc", size
@@ -159,24 +159,24 @@ namespace WebBrowser
 				// the result is a plain "<hr>".
 				if(!"".Equals(siteConfig.color_hr)) {
 					string hr2_ = "";
-					if(!"".Equals(hrsime)) {
-						hr2_ = hr2_ + " " + hrsime;
+					if(!"".Equals(hrSizeAttr)) {
+						hr2_ = hr2_ + " " + hrSizeAttr;
 					}
-					if(!"".Equals(hrshousi)) {
-						hr2_ = hr2_ + " " + hrshousi;
+					if(!"".Equals(hrWidthAttr)) {
+						hr2_ = hr2_ + " " + hrWidthAttr;
 					}
-					kk = kk + "<hr color=" + siteConfig.color_hr + hr2_ + ">\r\n";
+					hrString = hrString + "<hr color=" + siteConfig.color_hr + hr2_ + ">\r\n";
 				} else {
 					string hr_ = "";
-					if(!"".Equals(hrsime)) {
-						hr_ = hr_ + " " + hrsime;
+					if(!"".Equals(hrSizeAttr)) {
+						hr_ = hr_ + " " + hrSizeAttr;
 					}
-					if(!"".Equals(hrshousi)) {
-						hr_ = hr_ + " " + hrshousi;
+					if(!"".Equals(hrWidthAttr)) {
+						hr_ = hr_ + " " + hrWidthAttr;
 					}
-					kk = "<hr" + hr_ + ">\r\n";
+					hrString = "<hr" + hr_ + ">\r\n";
 				}
-				baseContents = baseContents.Replace("<%罫線%>",kk);
+				baseContents = baseContents.Replace("<%罫線%>",hrString);
 
 				//サブページ１記述
 				baseContents = baseContents.Replace("<%○○○とは%>",subpge1Title_txt.Text);
@@ -234,7 +234,7 @@ namespace WebBrowser
 					// isRakuten records that this has happened, so the Amazon block does not add
 					// it a second time.
 					rakuten = rakuten + new ScriptCode().GetXMLString() + "\r\n\r\n";
-					rakuten = rakuten + new ScriptCode().GetRakutenDaynamicString(rakuten_devID_txt.Text,rakuten_affiID_txt.Text,rakuten_textEncode_cmb.SelectedItem.ToString());
+					rakuten = rakuten + new ScriptCode().GetRakutenDynamicString(rakuten_devID_txt.Text,rakuten_affiID_txt.Text,rakuten_textEncode_cmb.SelectedItem.ToString());
 					rakuten += "<br>\r\n";
 					isRakuten = true;
 				} else if(!"".Equals(rakuten_affiID_txt.Text) && !"".Equals(rakuten_devID_txt.Text) && radioButton4.Checked && mode == 1 && config.htmlcreate_flg.Equals("0")) {
@@ -303,7 +303,7 @@ namespace WebBrowser
 				baseCategory = baseCategory.Replace("<%最上位%>",mostTop);
 				baseCategory = baseCategory.Replace("<%アドセンス(上段)%>",ad_top);
 				baseCategory = baseCategory.Replace("<%タイトル%>",title);
-				baseCategory = baseCategory.Replace("<%罫線%>",kk);
+				baseCategory = baseCategory.Replace("<%罫線%>",hrString);
 				baseCategory = baseCategory.Replace("<%○○○とは%>",subpge1Title_txt.Text);
 				baseCategory = baseCategory.Replace("<%説明%>",GetHTMLConvert(subpge1Info_txt.Text));
 				baseCategory = baseCategory.Replace("<%コピーライト%>",copyright);
@@ -385,38 +385,38 @@ namespace WebBrowser
 				baseTop = baseTop.Replace("<%タイトル%>",title);
 
 				//罫線記述
-				kk = "";
-				hrsime = "";
-				hrshousi = "";
+				hrString = "";
+				hrSizeAttr = "";
+				hrWidthAttr = "";
 				hrsize = hrSize_cmb.SelectedItem.ToString();
 				if(!"指定しない".Equals(hrsize)) {
-					hrsime = "size=" + hrsize;
+					hrSizeAttr = "size=" + hrsize;
 				}
 				hrwidth = hrWidth_cmb.SelectedItem.ToString();
 				if(!"指定しない".Equals(hrwidth)) {
-					hrshousi = "width=" + hrwidth;
+					hrWidthAttr = "width=" + hrwidth;
 				}
 
 				if(!"".Equals(siteConfig.color_hr)) {
 					string hr2_ = "";
-					if(!"".Equals(hrsime)) {
-						hr2_ = hr2_ + " " + hrsime;
+					if(!"".Equals(hrSizeAttr)) {
+						hr2_ = hr2_ + " " + hrSizeAttr;
 					}
-					if(!"".Equals(hrshousi)) {
-						hr2_ = hr2_ + " " + hrshousi;
+					if(!"".Equals(hrWidthAttr)) {
+						hr2_ = hr2_ + " " + hrWidthAttr;
 					}
-					kk = kk + "<hr color=" + siteConfig.color_hr + hr2_ + ">\r\n";
+					hrString = hrString + "<hr color=" + siteConfig.color_hr + hr2_ + ">\r\n";
 				} else {
 					string hr_ = "";
-					if(!"".Equals(hrsime)) {
-						hr_ = hr_ + " " + hrsime;
+					if(!"".Equals(hrSizeAttr)) {
+						hr_ = hr_ + " " + hrSizeAttr;
 					}
-					if(!"".Equals(hrshousi)) {
-						hr_ = hr_ + " " + hrshousi;
+					if(!"".Equals(hrWidthAttr)) {
+						hr_ = hr_ + " " + hrWidthAttr;
 					}
-					kk = "<hr" + hr_ + ">\r\n";
+					hrString = "<hr" + hr_ + ">\r\n";
 				}
-				baseTop = baseTop.Replace("<%罫線%>",kk);
+				baseTop = baseTop.Replace("<%罫線%>",hrString);
 
 				//サブページ１記述
 				baseTop = baseTop.Replace("<%○○○とは%>",subpge1Title_txt.Text);
@@ -463,7 +463,7 @@ namespace WebBrowser
 				rakuten = "";
 				if(!"".Equals(rakuten_affiID_txt.Text) && !"".Equals(rakuten_devID_txt.Text) && radioButton1.Checked && mode == 1 && config.htmlcreate_flg.Equals("0")) {
 					rakuten = rakuten + new ScriptCode().GetXMLString() + "\r\n\r\n";
-					rakuten = rakuten + new ScriptCode().GetRakutenDaynamicString(rakuten_devID_txt.Text,rakuten_affiID_txt.Text,rakuten_textEncode_cmb.SelectedItem.ToString());
+					rakuten = rakuten + new ScriptCode().GetRakutenDynamicString(rakuten_devID_txt.Text,rakuten_affiID_txt.Text,rakuten_textEncode_cmb.SelectedItem.ToString());
 					rakuten += "<br>\r\n";
 					isRakuten = true;
 				} else if(!"".Equals(rakuten_affiID_txt.Text) && !"".Equals(rakuten_devID_txt.Text) && radioButton4.Checked && mode == 1 && config.htmlcreate_flg.Equals("0")) {
@@ -580,14 +580,14 @@ namespace WebBrowser
 				//配置記述
 				string haichi = AlignCmb.SelectedItem.ToString();
 				// Any alignment other than "真ん中寄せ" or "右寄せ" gives "left".
-				string pc = "left";
+				string align = "left";
 				if("真ん中寄せ".Equals(haichi)) {
-					pc = "center";
+					align = "center";
 				} else if("右寄せ".Equals(haichi)) {
-					pc = "right";
+					align = "right";
 				}
-				baseTop = baseTop.Replace("<%配置%>",pc);
-				baseTop_2 = baseTop_2.Replace("<%配置%>",pc);
+				baseTop = baseTop.Replace("<%配置%>",align);
+				baseTop_2 = baseTop_2.Replace("<%配置%>",align);
 
 				//フリーテキスト記述
 				string top_text1 = "";
@@ -1033,14 +1033,14 @@ namespace WebBrowser
 						}
 						//次コンテンツ名
 						if(i < arr.Length-1) {
-							string random_no_next = "" + (i+2) + "";
+							string next_no = "" + (i+2) + "";
 							if(i < 8)
-								random_no_next = "00" + random_no_next;
+								next_no = "00" + next_no;
 							else if(i < 98)
-								random_no_next = "0" + random_no_next;
+								next_no = "0" + next_no;
 							string next_content_name = arr[i+1].GetContentsFName();
 							if(!"".Equals(next_content_name)) {
-								PutH(htseat_contents, siteConfig.contentsFileName + random_no_next, next_content_name);
+								PutH(htseat_contents, siteConfig.contentsFileName + next_no, next_content_name);
 							}
 						}
 
@@ -1193,44 +1193,44 @@ namespace WebBrowser
 
 							if(page_bungo > 0) {
 								int lastNo = page_bungo - 1;
-								string lastNo_scond = "" + lastNo + "";
+								string lastNo_str = "" + lastNo + "";
 								// Page numbers are padded to two digits and page 0 has no suffix.
 								// For example lastNo 0 gives "index.php" and lastNo 1 gives
 								// "index01.php".
 								if(lastNo < 9) {
-									lastNo_scond = "0" + lastNo_scond;
+									lastNo_str = "0" + lastNo_str;
 								}
 								if(lastNo == 0) {
-									lastNo_scond = "";
+									lastNo_str = "";
 								}
 
-								prev = "<a href=\"index" + lastNo_scond + ".php\">" + top_prev.Text + "</a>";
+								prev = "<a href=\"index" + lastNo_str + ".php\">" + top_prev.Text + "</a>";
 							}
 							// A next link is emitted only while more category pages exist than top
 							// pages written so far.
 							if(page_bungo < bungo) {
 								int nextNo = page_bungo + 1;
-								string nextNo_scond = "" + nextNo + "";
+								string nextNo_str = "" + nextNo + "";
 								if(nextNo < 9) {
-									nextNo_scond = "0" + nextNo_scond;
+									nextNo_str = "0" + nextNo_str;
 								}
 								if(nextNo == 0) {
-									nextNo_scond = "";
+									nextNo_str = "";
 								}
 
-								next = "<a href=\"index" + nextNo_scond + ".php\">" + top_next.Text + "</a>";
+								next = "<a href=\"index" + nextNo_str + ".php\">" + top_next.Text + "</a>";
 							}
 
-							string page_scond = "" + page_bungo + "";
+							string page_str = "" + page_bungo + "";
 							if(page_bungo < 9) {
-								page_scond = "0" + page_scond;
+								page_str = "0" + page_str;
 							}
 							if(page_bungo == 0) {
-								page_scond = "";
+								page_str = "";
 							}
 
 							string page_contents = cate_disc + "\r\n";//記事開始前に改行を追加
-							if("".Equals(page_scond)) {
+							if("".Equals(page_str)) {
 								// Only the first top page uses baseTop, with the marquee, image
 								// and links. Later pages use baseTop_2.
 								string topdown = baseTop.Replace("<%コンテンツ%>",page_contents);
@@ -1243,7 +1243,7 @@ namespace WebBrowser
 								}
 								topdown = topdown.Replace("<%トップページ前%>",prev);
 								topdown = topdown.Replace("<%トップページ次%>",next);
-								CreateHtml(topdown,"index" + page_scond + ".php", mode);
+								CreateHtml(topdown,"index" + page_str + ".php", mode);
 							} else {
 								string topdown = baseTop_2.Replace("<%コンテンツ%>",page_contents);
 
@@ -1255,7 +1255,7 @@ namespace WebBrowser
 								}
 								topdown = topdown.Replace("<%トップページ前%>",prev);
 								topdown = topdown.Replace("<%トップページ次%>",next);
-								CreateHtml(topdown, "index" + page_scond + ".php", mode);
+								CreateHtml(topdown, "index" + page_str + ".php", mode);
 							}
 							catecnt = 0;
 							page_bungo++;
@@ -1353,23 +1353,23 @@ namespace WebBrowser
 	
 					if(page_bungo > 0) {
 						int lastNo = page_bungo - 1;
-						string lastNo_scond = "" + lastNo + "";
+						string lastNo_str = "" + lastNo + "";
 						if(lastNo < 9) {
-							lastNo_scond = "0" + lastNo_scond;
+							lastNo_str = "0" + lastNo_str;
 						}
 						if(lastNo == 0) {
-							lastNo_scond = "";
+							lastNo_str = "";
 						}
 
-						prev = "<a href=\"index" + lastNo_scond + ".php\">" + top_prev.Text + "</a>";
+						prev = "<a href=\"index" + lastNo_str + ".php\">" + top_prev.Text + "</a>";
 					}
 
-					string page_scond = "" + page_bungo + "";
+					string page_str = "" + page_bungo + "";
 					if(page_bungo < 9) {
-						page_scond = "0" + page_scond;
+						page_str = "0" + page_str;
 					}
 					if(page_bungo == 0) {
-						page_scond = "";
+						page_str = "";
 					}
 	
 					string page_contents = cate_disc + "\r\n";//記事開始前に改行を追加
@@ -1378,7 +1378,7 @@ namespace WebBrowser
 					if(!"".Equals(cate_info_disc)) {
 						page_contents = page_contents + cate_info_disc + "<br>\r\n";
 					}
-					if("".Equals(page_scond)) {
+					if("".Equals(page_str)) {
 						string topdown = baseTop.Replace("<%コンテンツ%>",page_contents);
 
 						if("".Equals(prev) && "".Equals(next)) {
@@ -1389,7 +1389,7 @@ namespace WebBrowser
 						}
 						topdown = topdown.Replace("<%トップページ前%>",prev);
 						topdown = topdown.Replace("<%トップページ次%>",next);
-						CreateHtml(topdown,"index" + page_scond + ".php", mode);
+						CreateHtml(topdown,"index" + page_str + ".php", mode);
 					} else {
 						string topdown = baseTop_2.Replace("<%コンテンツ%>",page_contents);
 
@@ -1401,7 +1401,7 @@ namespace WebBrowser
 						}
 						topdown = topdown.Replace("<%トップページ前%>",prev);
 						topdown = topdown.Replace("<%トップページ次%>",next);
-						CreateHtml(topdown, "index" + page_scond + ".php", mode);
+						CreateHtml(topdown, "index" + page_str + ".php", mode);
 					}
 				}
 

@@ -37,7 +37,7 @@ namespace WebBrowser
       this.初期値設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.環境設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.音設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.バージョン情報ToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+      this.FTPアップロードToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.ツールToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.楽ポチToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.ﾅﾅｺSEOｷｰﾜｰﾄﾞｱﾄﾞﾊﾞｲｽﾂｰﾙToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -362,7 +362,7 @@ namespace WebBrowser
       // 
       // 設定ToolStripMenuItem
       // 
-      this.設定ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.初期値設定ToolStripMenuItem, this.環境設定ToolStripMenuItem, this.音設定ToolStripMenuItem, this.バージョン情報ToolStripMenuItem2 });
+      this.設定ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.初期値設定ToolStripMenuItem, this.環境設定ToolStripMenuItem, this.音設定ToolStripMenuItem, this.FTPアップロードToolStripMenuItem });
       this.設定ToolStripMenuItem.Name = "設定ToolStripMenuItem";
       this.設定ToolStripMenuItem.Text = "設定";
       // 
@@ -384,11 +384,11 @@ namespace WebBrowser
       this.音設定ToolStripMenuItem.Text = "音設定";
       this.音設定ToolStripMenuItem.Click += new System.EventHandler(this.音設定ToolStripMenuItem_Click);
       // 
-      // バージョン情報ToolStripMenuItem2
+      // FTPアップロードToolStripMenuItem
       // 
-      this.バージョン情報ToolStripMenuItem2.Name = "バージョン情報ToolStripMenuItem2";
-      this.バージョン情報ToolStripMenuItem2.Text = "FTPアップロード";
-      this.バージョン情報ToolStripMenuItem2.Click += new System.EventHandler(this.バージョン情報ToolStripMenuItem2_Click_1);
+      this.FTPアップロードToolStripMenuItem.Name = "FTPアップロードToolStripMenuItem";
+      this.FTPアップロードToolStripMenuItem.Text = "FTPアップロード";
+      this.FTPアップロードToolStripMenuItem.Click += new System.EventHandler(this.FTPアップロードToolStripMenuItem_Click);
       // 
       // ツールToolStripMenuItem
       // 
@@ -2754,7 +2754,7 @@ namespace WebBrowser
     private System.Windows.Forms.ToolStripMenuItem 初期値設定ToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem 環境設定ToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem 音設定ToolStripMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem バージョン情報ToolStripMenuItem2;
+    private System.Windows.Forms.ToolStripMenuItem FTPアップロードToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem ツールToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem 楽ポチToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem ﾅﾅｺSEOｷｰﾜｰﾄﾞｱﾄﾞﾊﾞｲｽﾂｰﾙToolStripMenuItem;

@@ -76,36 +76,36 @@ namespace WebBrowser
             preHTMLTxt = preHTMLTxt.Replace("<%alinkcolor%>", colorALinkString);
             preHTMLTxt = preHTMLTxt.Replace("<%vlinkcolor%>", colorVLinkString);
 
-            string GaibnURLHtml = "";
+            string GaibuURLHtml = "";
             // The PHP fetch block is emitted only for real output (mode 1) with htmlcreate_flg
             // "0". Any other combination gets only a visible label, as long as a URL was entered.
             // The URL text is placed inside a PHP double-quoted string exactly as typed.
             if(! "".Equals(gaibu_url_txt.Text) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 // 外部URLの作成
-                GaibnURLHtml = "<?php\r\n";
-                GaibnURLHtml += "   $contents = file_get_contents(\""+ gaibu_url_txt.Text + "\");\r\n";
-                GaibnURLHtml += "   echo $contents;\r\n";
-                GaibnURLHtml += "   echo \"<br>\";\r\n";
-                GaibnURLHtml += "?>\r\n";
+                GaibuURLHtml = "<?php\r\n";
+                GaibuURLHtml += "   $contents = file_get_contents(\""+ gaibu_url_txt.Text + "\");\r\n";
+                GaibuURLHtml += "   echo $contents;\r\n";
+                GaibuURLHtml += "   echo \"<br>\";\r\n";
+                GaibuURLHtml += "?>\r\n";
             }
             else if(! "".Equals(gaibu_url_txt.Text)) {
-                GaibnURLHtml += "&lt;外部URL表示&gt;<br>\r\n";
+                GaibuURLHtml += "&lt;外部URL表示&gt;<br>\r\n";
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%外部URL%>", GaibnURLHtml);
+            preHTMLTxt = preHTMLTxt.Replace("<%外部URL%>", GaibuURLHtml);
 
-            string GaibnURLHtml2 = "";
+            string GaibuURLHtml2 = "";
             if(! "".Equals(gaibu_url2_txt.Text) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 // 外部URLの作成
-                GaibnURLHtml2 = "<?php\r\n";
-                GaibnURLHtml2 += "   $contents2 = file_get_contents(\""+ gaibu_url2_txt.Text + "\");\r\n";
-                GaibnURLHtml2 += "   echo $contents2;\r\n";
-                GaibnURLHtml2 += "   echo \"<br>\";\r\n";
-                GaibnURLHtml2 += "?>\r\n";
+                GaibuURLHtml2 = "<?php\r\n";
+                GaibuURLHtml2 += "   $contents2 = file_get_contents(\""+ gaibu_url2_txt.Text + "\");\r\n";
+                GaibuURLHtml2 += "   echo $contents2;\r\n";
+                GaibuURLHtml2 += "   echo \"<br>\";\r\n";
+                GaibuURLHtml2 += "?>\r\n";
             }
             else if(! "".Equals(gaibu_url2_txt.Text)) {
-                GaibnURLHtml2 += "&lt;外部URL2表示&gt;<br>\r\n";
+                GaibuURLHtml2 += "&lt;外部URL2表示&gt;<br>\r\n";
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%外部URL2%>", GaibnURLHtml2);
+            preHTMLTxt = preHTMLTxt.Replace("<%外部URL2%>", GaibuURLHtml2);
 
             string mosttop = "";
             if(! "".Equals(siteConfig.most_top)) {
@@ -113,20 +113,20 @@ namespace WebBrowser
             }
             preHTMLTxt = preHTMLTxt.Replace("<%最上位%>", mosttop);
 
-            string adSenceCodeHtml = "";
+            string adSenseCodeHtml = "";
             // For the detail template, the upper ad block depends only on mode 1. The same block
             // for the top template further down also requires htmlcreate_flg "0".
             if(! "".Equals(onetimeSrc) && mode == 1) {
                 // onetimeSrc keeps its expanded form after this line, so the later replacement for
                 // the top template finds no marker left.
                 onetimeSrc = onetimeSrc.Replace("%%RN%%", "\r\n");
-                adSenceCodeHtml = adSenceCodeHtml + onetimeSrc + "\r\n";
-                adSenceCodeHtml += "<br>\r\n";
+                adSenseCodeHtml = adSenseCodeHtml + onetimeSrc + "\r\n";
+                adSenseCodeHtml += "<br>\r\n";
             }
             else if(! "".Equals(onetimeSrc)) {
-                adSenceCodeHtml += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
+                adSenseCodeHtml += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%アドセンス(上段)%>", adSenceCodeHtml);
+            preHTMLTxt = preHTMLTxt.Replace("<%アドセンス(上段)%>", adSenseCodeHtml);
 
 
             string sitetitle = "";
@@ -185,26 +185,26 @@ namespace WebBrowser
             // is inserted as typed.
             preHTMLTxt = preHTMLTxt.Replace("<%説明%>", GetHTMLConvert(this.subpge1Info_txt.Text));
 
-            string copyRIghtString = "";
+            string copyRightString = "";
             if(! "".Equals(siteConfig.copyright)) {
-                copyRIghtString = siteConfig.copyright+"<br>\r\n";
+                copyRightString = siteConfig.copyright+"<br>\r\n";
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%コピーライト%>", copyRIghtString);
+            preHTMLTxt = preHTMLTxt.Replace("<%コピーライト%>", copyRightString);
 
-            string sitelinkString = "";
+            string contactLinkString = "";
             // A contact link is produced only when a mail address exists. Its label falls back to
             // "お問合せ" when otoiawase is empty.
             if(! "".Equals(siteConfig.mailto)) {
                 if(! "".Equals(siteConfig.otoiawase)){
-                    sitelinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
+                    contactLinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
                                     "\">"+ siteConfig.otoiawase + "</a><br>\r\n";
                 }
                 else {
-                    sitelinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
+                    contactLinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
                                     "\">お問合せ</a><br>\r\n";
                 }
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%お問合せ%>", sitelinkString);
+            preHTMLTxt = preHTMLTxt.Replace("<%お問合せ%>", contactLinkString);
 
             string mostlast = "";
             if(! "".Equals(siteConfig.most_last)) {
@@ -212,16 +212,16 @@ namespace WebBrowser
             }
             preHTMLTxt = preHTMLTxt.Replace("<%最下位%>", mostlast);
 
-            string adSenceCodeHtml2 = "";
+            string adSenseCodeHtml2 = "";
             if(! "".Equals(otherSrc) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 otherSrc = otherSrc.Replace("%%RN%%", "\r\n");
-                adSenceCodeHtml2 = adSenceCodeHtml2 + otherSrc + "\r\n";
-                adSenceCodeHtml2 += "<br>\r\n";
+                adSenseCodeHtml2 = adSenseCodeHtml2 + otherSrc + "\r\n";
+                adSenseCodeHtml2 += "<br>\r\n";
             }
             else if(! "".Equals(otherSrc)) {
-                adSenceCodeHtml2 += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
+                adSenseCodeHtml2 += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
             }
-            preHTMLTxt = preHTMLTxt.Replace("<%アドセンス(下段)%>", adSenceCodeHtml2);
+            preHTMLTxt = preHTMLTxt.Replace("<%アドセンス(下段)%>", adSenseCodeHtml2);
 
 
             // This flag records whether a Rakuten block already emitted the XML header string. The
@@ -237,7 +237,7 @@ namespace WebBrowser
                         this.radioButton1.Checked && mode == 1 && config.htmlcreate_flg.Equals("0")) {
 
                 rakutenScriptString += new ScriptCode().GetXMLString() + "\r\n\r\n"; 
-                rakutenScriptString += new ScriptCode().GetRakutenDaynamicString(
+                rakutenScriptString += new ScriptCode().GetRakutenDynamicString(
                         this.rakuten_devID_txt.Text,
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
@@ -352,33 +352,33 @@ namespace WebBrowser
             topHTMLString = topHTMLString.Replace("<%alinkcolor%>", colorALinkString);
             topHTMLString = topHTMLString.Replace("<%vlinkcolor%>", colorVLinkString);
 
-            GaibnURLHtml = "";
+            GaibuURLHtml = "";
             if(! "".Equals(gaibu_url_txt.Text) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 // 外部URLの作成
-                GaibnURLHtml = "<?php\r\n";
-                GaibnURLHtml += "   $contents = file_get_contents(\""+ gaibu_url_txt.Text + "\");\r\n";
-                GaibnURLHtml += "   echo $contents;\r\n";
-                GaibnURLHtml += "   echo \"<br>\";\r\n";
-                GaibnURLHtml += "?>\r\n";
+                GaibuURLHtml = "<?php\r\n";
+                GaibuURLHtml += "   $contents = file_get_contents(\""+ gaibu_url_txt.Text + "\");\r\n";
+                GaibuURLHtml += "   echo $contents;\r\n";
+                GaibuURLHtml += "   echo \"<br>\";\r\n";
+                GaibuURLHtml += "?>\r\n";
             }
             else if(! "".Equals(gaibu_url_txt.Text)) {
-                GaibnURLHtml += "&lt;外部URL表示&gt;<br>\r\n";
+                GaibuURLHtml += "&lt;外部URL表示&gt;<br>\r\n";
             }
-            topHTMLString = topHTMLString.Replace("<%外部URL%>", GaibnURLHtml);
+            topHTMLString = topHTMLString.Replace("<%外部URL%>", GaibuURLHtml);
 
-            GaibnURLHtml2 = "";
+            GaibuURLHtml2 = "";
             if(! "".Equals(gaibu_url2_txt.Text) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 // 外部URLの作成
-                GaibnURLHtml2 = "<?php\r\n";
-                GaibnURLHtml2 += "   $contents2 = file_get_contents(\""+ gaibu_url2_txt.Text + "\");\r\n";
-                GaibnURLHtml2 += "   echo $contents2;\r\n";
-                GaibnURLHtml2 += "   echo \"<br>\";\r\n";
-                GaibnURLHtml2 += "?>\r\n";
+                GaibuURLHtml2 = "<?php\r\n";
+                GaibuURLHtml2 += "   $contents2 = file_get_contents(\""+ gaibu_url2_txt.Text + "\");\r\n";
+                GaibuURLHtml2 += "   echo $contents2;\r\n";
+                GaibuURLHtml2 += "   echo \"<br>\";\r\n";
+                GaibuURLHtml2 += "?>\r\n";
             }
             else if(! "".Equals(gaibu_url2_txt.Text)) {
-                GaibnURLHtml2 += "&lt;外部URL2表示&gt;<br>\r\n";
+                GaibuURLHtml2 += "&lt;外部URL2表示&gt;<br>\r\n";
             }
-            topHTMLString = topHTMLString.Replace("<%外部URL2%>", GaibnURLHtml2);
+            topHTMLString = topHTMLString.Replace("<%外部URL2%>", GaibuURLHtml2);
 
             mosttop = "";
             if(! "".Equals(siteConfig.most_top)) {
@@ -386,16 +386,16 @@ namespace WebBrowser
             }
             topHTMLString = topHTMLString.Replace("<%最上位%>", mosttop);
 
-            adSenceCodeHtml = "";
+            adSenseCodeHtml = "";
             if(! "".Equals(onetimeSrc) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 onetimeSrc = onetimeSrc.Replace("%%RN%%", "\r\n");
-                adSenceCodeHtml = adSenceCodeHtml + onetimeSrc + "\r\n";
-                adSenceCodeHtml += "<br>\r\n";
+                adSenseCodeHtml = adSenseCodeHtml + onetimeSrc + "\r\n";
+                adSenseCodeHtml += "<br>\r\n";
             }
             else if(! "".Equals(onetimeSrc)) {
-                adSenceCodeHtml += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
+                adSenseCodeHtml += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
             }
-            topHTMLString = topHTMLString.Replace("<%アドセンス(上段)%>", adSenceCodeHtml);
+            topHTMLString = topHTMLString.Replace("<%アドセンス(上段)%>", adSenseCodeHtml);
 
             sitetitle = "";
             if(! "".Equals(siteConfig.title) &&
@@ -443,24 +443,24 @@ namespace WebBrowser
             topHTMLString = topHTMLString.Replace("<%○○○とは%>", this.subpge1Title_txt.Text);
             topHTMLString = topHTMLString.Replace("<%説明%>", GetHTMLConvert(this.subpge1Info_txt.Text));
 
-            copyRIghtString = "";
+            copyRightString = "";
             if(! "".Equals(siteConfig.copyright)) {
-                copyRIghtString = ""+ siteConfig.copyright+"<br>\r\n";
+                copyRightString = ""+ siteConfig.copyright+"<br>\r\n";
             }
-            topHTMLString = topHTMLString.Replace("<%コピーライト%>", copyRIghtString);
+            topHTMLString = topHTMLString.Replace("<%コピーライト%>", copyRightString);
 
-            sitelinkString = "";
+            contactLinkString = "";
             if(! "".Equals(siteConfig.mailto)) {
                 if(! "".Equals(siteConfig.otoiawase)){
-                    sitelinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
+                    contactLinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
                                     "\">"+ siteConfig.otoiawase + "</a><br>\r\n";
                 }
                 else {
-                    sitelinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
+                    contactLinkString = "<a href=\"mailto:"+ siteConfig.mailto + 
                                     "\">お問合せ</a><br>\r\n";
                 }
             }
-            topHTMLString = topHTMLString.Replace("<%お問合せ%>", sitelinkString);
+            topHTMLString = topHTMLString.Replace("<%お問合せ%>", contactLinkString);
 
             mostlast = "";
             if(! "".Equals(siteConfig.most_last)) {
@@ -468,16 +468,16 @@ namespace WebBrowser
             }
             topHTMLString = topHTMLString.Replace("<%最下位%>", mostlast);
 
-            adSenceCodeHtml2 = "";
+            adSenseCodeHtml2 = "";
             if(! "".Equals(otherSrc) && mode == 1 && config.htmlcreate_flg.Equals("0")) {
                 otherSrc = otherSrc.Replace("%%RN%%", "\r\n");
-                adSenceCodeHtml2 = adSenceCodeHtml2 + otherSrc + "\r\n";
-                adSenceCodeHtml2 += "<br>\r\n";
+                adSenseCodeHtml2 = adSenseCodeHtml2 + otherSrc + "\r\n";
+                adSenseCodeHtml2 += "<br>\r\n";
             }
             else if(! "".Equals(otherSrc)) {
-                adSenceCodeHtml2 += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
+                adSenseCodeHtml2 += "&lt;ｱﾄﾞｾﾝｽ表示&gt;<br>\r\n";
             }
-            topHTMLString = topHTMLString.Replace("<%アドセンス(下段)%>", adSenceCodeHtml2);
+            topHTMLString = topHTMLString.Replace("<%アドセンス(下段)%>", adSenseCodeHtml2);
 
             rakutenFlag_temp1 = false;
             rakutenScriptString = "";
@@ -486,7 +486,7 @@ namespace WebBrowser
                         this.radioButton1.Checked && mode == 1 && config.htmlcreate_flg.Equals("0")) {
 
                 rakutenScriptString += new ScriptCode().GetXMLString() + "\r\n\r\n"; 
-                rakutenScriptString += new ScriptCode().GetRakutenDaynamicString(
+                rakutenScriptString += new ScriptCode().GetRakutenDynamicString(
                         this.rakuten_devID_txt.Text,
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
@@ -585,7 +585,7 @@ namespace WebBrowser
             // are filled. Index pages after the first are built from it, so those parts appear
             // only on index.php. The alignment and middle and lower free text are applied to both
             // copies below.
-            string tIMaTxt = topHTMLString;
+            string topHTMLString2 = topHTMLString;
 
             // 文字の流れるマーキー
             if (! "".Equals(this.top_marq_txt.Text) && ! "".Equals(this.top_mark_txt_color.Text)
@@ -602,7 +602,7 @@ namespace WebBrowser
                 topHTMLString = topHTMLString.Replace("<%マーキー%>", MarkHTMLString);
             }
             topHTMLString = topHTMLString.Replace("<%マーキー%>", "");
-            tIMaTxt = tIMaTxt.Replace("<%マーキー%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%マーキー%>", "");
 
             // トップ画像
             try {
@@ -644,7 +644,7 @@ namespace WebBrowser
             // This clears the placeholder when no tag was inserted, including when the block above
             // threw and the exception was ignored.
             topHTMLString = topHTMLString.Replace("<%トップ画像%>", "");
-            tIMaTxt = tIMaTxt.Replace("<%トップ画像%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%トップ画像%>", "");
 
             // 汎用部位の寄せ
             string AlignCmbString = this.AlignCmb.SelectedItem.ToString();
@@ -657,7 +657,7 @@ namespace WebBrowser
                 AlignStyleString = "right";
             }
             topHTMLString = topHTMLString.Replace("<%配置%>", AlignStyleString);
-            tIMaTxt = tIMaTxt.Replace("<%配置%>", AlignStyleString);
+            topHTMLString2 = topHTMLString2.Replace("<%配置%>", AlignStyleString);
 
 
             // トップページのテキスト置換
@@ -668,7 +668,7 @@ namespace WebBrowser
             topHTMLString = topHTMLString.Replace("<%フリーテキスト(上段)%>", freetxt1);
             // On later index pages the upper free text is removed, while the middle and lower
             // texts below are kept.
-            tIMaTxt = tIMaTxt.Replace("<%フリーテキスト(上段)%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%フリーテキスト(上段)%>", "");
 
             // 汎用部位
             string txt2 = "";
@@ -691,11 +691,11 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サイト説明リンク%>", txt2);
-            tIMaTxt = tIMaTxt.Replace("<%サイト説明リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サイト説明リンク%>", "");
             // The same link fills both the old and the new placeholder names, so templates that
             // use either one work.
             topHTMLString = topHTMLString.Replace("<%サブページ１リンク%>", txt2);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ１リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ１リンク%>", "");
 
             // 汎用部位
             string txt3 = "";
@@ -713,9 +713,9 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%よくある質問リンク%>", txt3);
-            tIMaTxt = tIMaTxt.Replace("<%よくある質問リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%よくある質問リンク%>", "");
             topHTMLString = topHTMLString.Replace("<%サブページ２リンク%>", txt3);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ２リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ２リンク%>", "");
 
             // 汎用部位
             string txt7 = "";
@@ -732,7 +732,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ３リンク%>", txt7);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ３リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ３リンク%>", "");
 
             // 汎用部位
             string txt8 = "";
@@ -750,7 +750,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ４リンク%>", txt8);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ４リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ４リンク%>", "");
 
             // 汎用部位
             string txt9 = "";
@@ -767,7 +767,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ５リンク%>", txt9);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ５リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ５リンク%>", "");
 
             // 汎用部位
             string txt10 = "";
@@ -784,7 +784,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ６リンク%>", txt10);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ６リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ６リンク%>", "");
 
             // 汎用部位
             string txt11 = "";
@@ -801,7 +801,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ７リンク%>", txt11);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ７リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ７リンク%>", "");
 
             // 汎用部位
             string txt12 = "";
@@ -818,7 +818,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ８リンク%>", txt12);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ８リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ８リンク%>", "");
 
             // 汎用部位
             string txt13 = "";
@@ -835,7 +835,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ９リンク%>", txt13);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ９リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ９リンク%>", "");
 
             // 汎用部位
             string txt14 = "";
@@ -852,7 +852,7 @@ namespace WebBrowser
                 }
             }
             topHTMLString = topHTMLString.Replace("<%サブページ１０リンク%>", txt14);
-            tIMaTxt = tIMaTxt.Replace("<%サブページ１０リンク%>", "");
+            topHTMLString2 = topHTMLString2.Replace("<%サブページ１０リンク%>", "");
 
             // 汎用部位２
             string freetext4 = "";
@@ -860,7 +860,7 @@ namespace WebBrowser
                 freetext4 = GetHTMLConvert(this.top_txt4.Text)+"<br>\r\n";
             }
             topHTMLString = topHTMLString.Replace("<%フリーテキスト(中段)%>", freetext4);
-            tIMaTxt = tIMaTxt.Replace("<%フリーテキスト(中段)%>", freetext4);
+            topHTMLString2 = topHTMLString2.Replace("<%フリーテキスト(中段)%>", freetext4);
 
             // 汎用部位２
             string freetext6 = "";
@@ -868,7 +868,7 @@ namespace WebBrowser
                 freetext6 = GetHTMLConvert(this.top_txt6.Text)+"<br>\r\n";
             }
             topHTMLString = topHTMLString.Replace("<%フリーテキスト(下段)%>", freetext6);
-            tIMaTxt = tIMaTxt.Replace("<%フリーテキスト(下段)%>", freetext6);
+            topHTMLString2 = topHTMLString2.Replace("<%フリーテキスト(下段)%>", freetext6);
 
 
             // コンテンツ部位の作成。
@@ -903,7 +903,7 @@ namespace WebBrowser
                     string category_From = dataGetArray[i].GetCategory();
                     string title_From = dataGetArray[i].GetTitle();
                     string body_From = dataGetArray[i].GetBody();
-                    string keywods_From = dataGetArray[i].GetKeywords();
+                    string keywords_From = dataGetArray[i].GetKeywords();
                     string description_From = dataGetArray[i].GetDescription();
                     string sitelink_From = dataGetArray[i].GetSiteLink();
                     string categoryInfo_From = dataGetArray[i].GetCategoryInfo();
@@ -1018,8 +1018,8 @@ namespace WebBrowser
                         ContentTempWorkTxt2 = preHTMLTxt;
                         // Empty per-article keywords and description fall back to the site values.
                         // If both are empty, only the plain title is used.
-                        if("".Equals(keywods_From)) {
-                            keywods_From = siteConfig.keywords;
+                        if("".Equals(keywords_From)) {
+                            keywords_From = siteConfig.keywords;
                         }
                         if("".Equals(description_From)) {
                             description_From = siteConfig.description;
@@ -1028,11 +1028,11 @@ namespace WebBrowser
                         string tempStr  = title_From;
                         tempStr = r.Replace(tempStr, "");
     
-                        if("".Equals(keywods_From)) {
+                        if("".Equals(keywords_From)) {
                             ContentTempWorkTxt2 = ContentTempWorkTxt2.Replace("<%keywords%>", tempStr);
                         }
                         else {
-                            ContentTempWorkTxt2 = ContentTempWorkTxt2.Replace("<%keywords%>", keywods_From + "," + tempStr);
+                            ContentTempWorkTxt2 = ContentTempWorkTxt2.Replace("<%keywords%>", keywords_From + "," + tempStr);
                         }
     
                         if("".Equals(description_From)) {
@@ -1180,7 +1180,7 @@ namespace WebBrowser
                             CreateHtml(ContentTempWorkTxt2, "index"+cpage+".php", mode);
                         }
                         else {
-                            ContentTempWorkTxt2 = tIMaTxt.Replace("<%コンテンツ%>", CPartHTMLTemp1);
+                            ContentTempWorkTxt2 = topHTMLString2.Replace("<%コンテンツ%>", CPartHTMLTemp1);
 
                             if(topPrevTxt.Equals("") && topNextTxt.Equals("") ) {
                                 ContentTempWorkTxt2 = ContentTempWorkTxt2.Replace("<br><%トップページ前%>", "");
@@ -1253,7 +1253,7 @@ namespace WebBrowser
                     CreateHtml(ContentTempWorkTxt2, "index"+cpage+".php", mode);
                 }
                 else {
-                    ContentTempWorkTxt2 = tIMaTxt.Replace("<%コンテンツ%>", CPartHTMLTemp1);
+                    ContentTempWorkTxt2 = topHTMLString2.Replace("<%コンテンツ%>", CPartHTMLTemp1);
 
                     if(topPrevTxt.Equals("") && topNextTxt.Equals("") ) {
                         ContentTempWorkTxt2 = ContentTempWorkTxt2.Replace("<br><%トップページ前%>", "");

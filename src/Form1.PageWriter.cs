@@ -288,16 +288,16 @@ namespace WebBrowser
 
 					// Takes the part after the last path separator as the file name, e.g.
 					// "C:\pics\top.gif" gives "top.gif".
-					string SouceFileName = Path.GetFileName(topimage_txt.Text);
+					string SourceFileName = Path.GetFileName(topimage_txt.Text);
 
 					// File.Copy without overwrite throws when the target exists, so the old copy
 					// is deleted first.
-					if(File.Exists(saveHPDir + @"/" + SouceFileName))
+					if(File.Exists(saveHPDir + @"/" + SourceFileName))
 					{
-						File.Delete(saveHPDir + @"/" + SouceFileName);
+						File.Delete(saveHPDir + @"/" + SourceFileName);
 					}
 
-					File.Copy(topimage_txt.Text,saveHPDir+@"/"+SouceFileName);
+					File.Copy(topimage_txt.Text,saveHPDir+@"/"+SourceFileName);
 				}
 				
 				if(IsBrowse)
@@ -829,13 +829,13 @@ namespace WebBrowser
 				}
 				catch(Exception ){}
 
-				string SouceFileName = Path.GetFileName(topimage_txt.Text);
+				string SourceFileName = Path.GetFileName(topimage_txt.Text);
 
-				if(File.Exists(saveHPDir + @"/" + SouceFileName))
+				if(File.Exists(saveHPDir + @"/" + SourceFileName))
 				{
-                    File.Delete(saveHPDir + @"/" + SouceFileName);
+                    File.Delete(saveHPDir + @"/" + SourceFileName);
 				}
-                File.Copy(topimage_txt.Text, saveHPDir + @"/" + SouceFileName);
+                File.Copy(topimage_txt.Text, saveHPDir + @"/" + SourceFileName);
                 					
 			}
 
@@ -849,9 +849,9 @@ namespace WebBrowser
 				if(!"".Equals(textBox.Text))
 				{
 
-					string SouceFileName = Path.GetFileName(textBox.Text);
+					string SourceFileName = Path.GetFileName(textBox.Text);
 
-					string descFileName = SouceFileName;
+					string descFileName = SourceFileName;
 
 
 					
@@ -989,15 +989,15 @@ namespace WebBrowser
 					}
 					catch(Exception ){}
 
-					string SouceFileName = Path.GetFileName(textBox.Text);
+					string SourceFileName = Path.GetFileName(textBox.Text);
 
 
 					// File.Copy does not overwrite, so the existing copy is deleted first.
-					if(File.Exists(saveHPDir + @"/" + SouceFileName)){
-						File.Delete(saveHPDir + @"/" + SouceFileName);
+					if(File.Exists(saveHPDir + @"/" + SourceFileName)){
+						File.Delete(saveHPDir + @"/" + SourceFileName);
 					}
 
-					File.Copy(textBox.Text,saveHPDir+@"/"+SouceFileName);
+					File.Copy(textBox.Text,saveHPDir+@"/"+SourceFileName);
 
 				}
 			}
@@ -1111,7 +1111,7 @@ namespace WebBrowser
 			topimage_txt.Text = "";
 		}
 
-		private void バージョン情報ToolStripMenuItem2_Click_1(object sender, System.EventArgs e)
+		private void FTPアップロードToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			FTPForm f = new FTPForm();
 			f.StartPosition = FormStartPosition.CenterScreen;

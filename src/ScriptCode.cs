@@ -55,7 +55,7 @@ namespace WebBrowser
 		/// page. The encoding argument picks the output charset for item names. Only the exact,
 		/// case-sensitive values SJIS, EUC-JP, UTF-8 and auto are recognised.
 		/// </summary>
-		public string GetRakutenDaynamicString(string devID,string affID,string encoding)
+		public string GetRakutenDynamicString(string devID,string affID,string encoding)
 		{
 
 			// Unknown encodings leave this as an unquoted PHP call, so the snippet uses whatever
