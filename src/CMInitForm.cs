@@ -12,7 +12,7 @@ namespace WebBrowser
   public class CMInitForm : System.Windows.Forms.Form
   {
 
-    #region propaty
+    #region field
     
     private int index = 0;
     Form1 form;
@@ -20,7 +20,7 @@ namespace WebBrowser
     
 
     #endregion
-    #region filed
+    #region field
 
     /// <summary>
     /// The three settings objects are shared singletons, so values saved here are what every other
@@ -115,15 +115,11 @@ namespace WebBrowser
         this.amazon_sakey_txt.Text = config.secret_access_key;
 
 
-        string p1 = config.adsense;
-        p1 = p1.Replace("%%RN%%", "\r\n");
-        this.php1_txt.Text = p1;
+        this.php1_txt.Text = config.adsense.Replace("%%RN%%", "\r\n");
         this.php1_txt.SelectionStart = 0;
         this.php1_txt.SelectionLength = 0;
 
-        string p2 = config.adsense2;
-        p2 = p2.Replace("%%RN%%", "\r\n");
-        this.php2_txt.Text = p2;
+        this.php2_txt.Text = config.adsense2.Replace("%%RN%%", "\r\n");
         this.php2_txt.SelectionStart = 0;
         this.php2_txt.SelectionLength = 0;
         // Focus goes to the first Rakuten ID with the caret at the start and nothing selected.
@@ -198,18 +194,14 @@ namespace WebBrowser
     /// save. Line breaks are turned back into %%RN%% to match the load step. An exception here is
     /// shown, and the window still closes.
     /// </summary>
-    private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+    private void CMInitForm_FormClosing(object sender, FormClosingEventArgs e)
     {
       try
       {
         sound.Play(1);
-        string p1 = php1_txt.Text;
-        p1 = p1.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
-        config.adsense = p1;
+        config.adsense = php1_txt.Text.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
 
-        string p2 = php2_txt.Text;
-        p2 = p2.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
-        config.adsense2 = p2;
+        config.adsense2 = php2_txt.Text.Replace("\r\n", "%%RN%%").Replace("\n", "%%RN%%");
 
         config.devID = this.rakuten_devID_txt.Text;
         config.afiID = this.rakuten_affiID_txt.Text;
@@ -706,7 +698,7 @@ namespace WebBrowser
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "CMInitForm";
       this.Text = "楽天・アマゾン・アドセンス初期設定";
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CMInitForm_FormClosing);
       this.Load += new System.EventHandler(this.CMInitForm_Load);
       this.menuStrip1.ResumeLayout(false);
       this.menuStrip1.PerformLayout();

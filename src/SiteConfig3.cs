@@ -1193,7 +1193,7 @@ namespace WebBrowser
             // every '='. For the line most_top=<div align=center>x the pieces are most_top, <div
             // align and center>x. The loop skips index 0 and joins the rest with '=', giving <div
             // align=center>x.
-            string text1 = "";
+            string value = "";
             // Starting at index 1 drops the key. With exactly two pieces the result is just
             // data[1], and an array of length one returns the empty string.
             for(int index = 1; index < data.Length; index++) {
@@ -1201,11 +1201,11 @@ namespace WebBrowser
                 // appears. A trailing empty piece still restores the final '=': key=abc= splits
                 // into key, abc and an empty piece, and the loop yields abc=.
                 if(index > 1) {
-                    text1 += "=";
+                    value += "=";
                 }
-                text1 += data[index];
+                value += data[index];
             }
-            return text1;
+            return value;
         }
 
 
@@ -1218,11 +1218,11 @@ namespace WebBrowser
             // configPath is joined to data with no separator, so configPath must already end with
             // a path separator. Only then does the file land in ...\data\param and not in a
             // sibling folder whose name ends in data.
-            string confPath1 = config2.configPath + @"data";
+            string dataPath = config2.configPath + @"data";
 
             // パスの存在確認
-            if(Directory.Exists(confPath1 + @"/param") == false) {
-                System.IO.Directory.CreateDirectory(confPath1 + @"/param");
+            if(Directory.Exists(dataPath + @"/param") == false) {
+                System.IO.Directory.CreateDirectory(dataPath + @"/param");
             }
 
             // Colours are stored as # plus two upper-case hex digits per channel, and alpha is
@@ -1231,11 +1231,8 @@ namespace WebBrowser
             string tColor = string.Format("#{0:X2}{1:X2}{2:X2}", textColor.R, textColor.G, textColor.B);
             string bColor = string.Format("#{0:X2}{1:X2}{2:X2}", bgColor.R, bgColor.G, bgColor.B);
             string hiColor = string.Format("#{0:X2}{1:X2}{2:X2}", hiTextColor.R, hiTextColor.G, hiTextColor.B);
-            // These locals share their names with the Color fields and hide them, which is why the
-            // field reads need this. and why the hiBgColor and henBgColor lines below write the
-            // local strings.
-            string hiBgColor = string.Format("#{0:X2}{1:X2}{2:X2}", this.hiBgColor.R, this.hiBgColor.G, this.hiBgColor.B);
-            string henBgColor = string.Format("#{0:X2}{1:X2}{2:X2}", this.henBgColor.R, this.henBgColor.G, this.henBgColor.B);
+            string hiBgColorHex = string.Format("#{0:X2}{1:X2}{2:X2}", this.hiBgColor.R, this.hiBgColor.G, this.hiBgColor.B);
+            string henBgColorHex = string.Format("#{0:X2}{1:X2}{2:X2}", this.henBgColor.R, this.henBgColor.G, this.henBgColor.B);
 
             // Built separately from the other strings but in the same #RRGGBB form, and written
             // under the key henTextColor.
@@ -1245,7 +1242,7 @@ namespace WebBrowser
             // charset named in the templates. DirName goes straight into the file name: siteA
             // gives data\param\siteA_config.ini. The false argument overwrites any leftover plain
             // file instead of appending to it.
-            StreamWriter writer1 = new StreamWriter(confPath1 + @"/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            StreamWriter writer1 = new StreamWriter(dataPath + @"/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
             writer1.NewLine = "\r\n"; // Load splits lines on CR on every system
 
             // ログインＩＤ
@@ -1285,9 +1282,9 @@ namespace WebBrowser
             writer1.WriteLine("textColor=" + tColor);
             writer1.WriteLine("bgColor=" + bColor);
             writer1.WriteLine("hiTextColor=" + hiColor);
-            writer1.WriteLine("hiBgColor=" + hiBgColor);
+            writer1.WriteLine("hiBgColor=" + hiBgColorHex);
             writer1.WriteLine("henTextColor=" + henColor);
-            writer1.WriteLine("henBgColor=" + henBgColor);
+            writer1.WriteLine("henBgColor=" + henBgColorHex);
             // fontSize and threadSleep are ints written in decimal through string concatenation.
             // Load parses them back with Convert.ToInt32 and ignores values it cannot parse.
             writer1.WriteLine("fontSize=" + fontSize);
@@ -1538,10 +1535,10 @@ namespace WebBrowser
             writer1.Close();
 
             // 暗号化する
-            Encrypt.EncryptFile(confPath1 + @"/param/" + DirName + "_config.ini", "nanaco775");
+            Encrypt.EncryptFile(dataPath + @"/param/" + DirName + "_config.ini", "nanaco775");
             // The plain file is deleted once EncryptFile has run. Load then looks for
             // DirName_config.ini.enc and decrypts it with the same key string.
-            System.IO.File.Delete(confPath1 + @"/param/" + DirName + "_config.ini");
+            System.IO.File.Delete(dataPath + @"/param/" + DirName + "_config.ini");
 
         }
 
@@ -1553,7 +1550,7 @@ namespace WebBrowser
         {
             // Uses the same path rule as Save, so configPath must end with a separator for the two
             // methods to find the same file.
-            string confPath1 = config2.configPath + @"data";
+            string dataPath = config2.configPath + @"data";
 
             // 初期化
             reset();
@@ -1581,541 +1578,538 @@ namespace WebBrowser
 
 
             // データファイルを開く
-            if(System.IO.File.Exists( confPath1 + @"/param/" + DirName + "_config.ini.enc")) {
-                // 複合化する
-                Encrypt.DecryptFile( confPath1 + @"/param/" + DirName + "_config.ini.enc", "nanaco775");
+            if(System.IO.File.Exists( dataPath + @"/param/" + DirName + "_config.ini.enc")) {
+                // 復号化する
+                Encrypt.DecryptFile( dataPath + @"/param/" + DirName + "_config.ini.enc", "nanaco775");
 
                 // The plain file read here is the one produced from the .enc file by DecryptFile.
                 // It is read with code page 932, the same code page Save writes with.
-                System.IO.StreamReader reader1 = new System.IO.StreamReader( confPath1 + @"/param/" + DirName + "_config.ini", Encoding.GetEncoding(932));
+                System.IO.StreamReader reader1 = new System.IO.StreamReader( dataPath + @"/param/" + DirName + "_config.ini", Encoding.GetEncoding(932));
 
                 // The whole file is read and the reader closed before parsing, so nothing holds
                 // the file open when it is deleted at the end of the branch.
-                string text1 = reader1.ReadToEnd();
+                string str = reader1.ReadToEnd();
                 reader1.Close();
 
                 // Dropping LF and then splitting on CR turns CRLF-separated lines into entries.
                 // The empty entry after the final line break fails the length check below and is
                 // skipped.
-                text1 = text1.Replace("\n", "");
+                str = str.Replace("\n", "");
                 // Each entry is one setting. Because Save flattened the templates, even whole HTML
                 // pages arrive as single entries.
-                string[] text2 = text1.Split('\r');
+                string[] lines = str.Split('\r');
 
-                foreach(string text4 in text2) {
+                foreach(string line in lines) {
 
                     // Trimming removes the whitespace around the whole line, so a value's trailing
                     // spaces are lost while spaces right after '=' are kept.
-                    string text5 = text4.Trim();
                     // Splits on every '=', not just the first. Values keep their inner '=' only
                     // through GetValue, and a line with no '=' gives one piece.
-                    string[] text3 = text5.Split('=');
+                    string[] data = line.Trim().Split('=');
 
                     // Skips lines with no '=' and blank lines. A line such as title= still passes,
                     // because the split gives the key and one empty piece, so the field is set to
                     // empty.
-                    if(text3.Length >= 2) {
+                    if(data.Length >= 2) {
                         // ログインON/OFF
-                        if(text3[0].Equals("loginname_off")) {
+                        if(data[0].Equals("loginname_off")) {
                             // Keys are compared with case-sensitive ordinal Equals. An unknown key
                             // falls through every branch and is ignored, and a key repeated later
                             // in the file overwrites the earlier value.
-                            loginname_off = GetValue(text3);
+                            loginname_off = GetValue(data);
                         }
                         // ログインPW
-                        else if(text3[0].Equals("password_off")) {
-                            password_off = GetValue(text3);
-                        } else if(text3[0].Equals("window_width")) {
+                        else if(data[0].Equals("password_off")) {
+                            password_off = GetValue(data);
+                        } else if(data[0].Equals("window_width")) {
                             // The window sizes are taken as text through GetValue, matching the
                             // plain string write in Save.
-                            window_width = GetValue(text3);
-                        } else if(text3[0].Equals("window_height")) {
-                            window_height = GetValue(text3);
-                        } else if(text3[0].Equals("zwindow_width")) {
-                            zwindow_width = GetValue(text3);
-                        } else if(text3[0].Equals("zwindow_height")) {
-                            zwindow_height = GetValue(text3);
-                        } else if(text3[0].Equals("free_version")) {
-                            free_version = GetValue(text3);
-                        } else if(text3[0].Equals("homeurl")) {
-                            homeurl = GetValue(text3);
-                        } else if(text3[0].Equals("textColor")) { // 文字色
-                            // The colour keys read text3[1] directly, which works because #RRGGBB
+                            window_width = GetValue(data);
+                        } else if(data[0].Equals("window_height")) {
+                            window_height = GetValue(data);
+                        } else if(data[0].Equals("zwindow_width")) {
+                            zwindow_width = GetValue(data);
+                        } else if(data[0].Equals("zwindow_height")) {
+                            zwindow_height = GetValue(data);
+                        } else if(data[0].Equals("free_version")) {
+                            free_version = GetValue(data);
+                        } else if(data[0].Equals("homeurl")) {
+                            homeurl = GetValue(data);
+                        } else if(data[0].Equals("textColor")) { // 文字色
+                            // The colour keys read data[1] directly, which works because #RRGGBB
                             // contains no '='. FromHtml throws on text it cannot parse, and that
                             // exception leaves Load.
-                            textColor = ColorTranslator.FromHtml(text3[1]);
-                        } else if(text3[0].Equals("bgColor")) { // 背景色
-                            bgColor = ColorTranslator.FromHtml(text3[1]);
-                        } else if(text3[0].Equals("hiTextColor")) { // 挿入した文字色
-                            hiTextColor = ColorTranslator.FromHtml(text3[1]);
+                            textColor = ColorTranslator.FromHtml(data[1]);
+                        } else if(data[0].Equals("bgColor")) { // 背景色
+                            bgColor = ColorTranslator.FromHtml(data[1]);
+                        } else if(data[0].Equals("hiTextColor")) { // 挿入した文字色
+                            hiTextColor = ColorTranslator.FromHtml(data[1]);
                         }
-                        else if(text3[0].Equals("hiBgColor")) { // 挿入した背景色
-                            // hiBgColor here is the field. There is no local of that name in Load,
-                            // unlike in Save.
-                            hiBgColor = ColorTranslator.FromHtml(text3[1]);
-                        } else if(text3[0].Equals("henTextColor")) { // Find or Replaceの文字色
-                            henTextColor = ColorTranslator.FromHtml(text3[1]);
-                        } else if(text3[0].Equals("henBgColor")) { // Find or Replaceの背景色
-                            henBgColor = ColorTranslator.FromHtml(text3[1]);
-                        } else if(text3[0].Equals("fontName")) { // フォント
+                        else if(data[0].Equals("hiBgColor")) { // 挿入した背景色
+                            hiBgColor = ColorTranslator.FromHtml(data[1]);
+                        } else if(data[0].Equals("henTextColor")) { // Find or Replaceの文字色
+                            henTextColor = ColorTranslator.FromHtml(data[1]);
+                        } else if(data[0].Equals("henBgColor")) { // Find or Replaceの背景色
+                            henBgColor = ColorTranslator.FromHtml(data[1]);
+                        } else if(data[0].Equals("fontName")) { // フォント
                             // fontName is read through GetValue, so an unusual font name that
                             // contains '=' is kept whole.
-                            fontName = GetValue(text3);
-                        } else if(text3[0].Equals("ImageFormat")) { // イメージフォマット
-                            ImageFormat = GetValue(text3);
-                        } else if(text3[0].Equals("app_path")) { // アプリケーションのパス
-                            app_path = GetValue(text3);
-                        } else if(text3[0].Equals("template_path")) { // テンプレートのパス
-                            template_path = GetValue(text3);
-                        } else if(text3[0].Equals("afiID")) { // アフィリエイトＩＤをセットします
+                            fontName = GetValue(data);
+                        } else if(data[0].Equals("ImageFormat")) { // イメージフォマット
+                            ImageFormat = GetValue(data);
+                        } else if(data[0].Equals("app_path")) { // アプリケーションのパス
+                            app_path = GetValue(data);
+                        } else if(data[0].Equals("template_path")) { // テンプレートのパス
+                            template_path = GetValue(data);
+                        } else if(data[0].Equals("afiID")) { // アフィリエイトＩＤをセットします
                             // IDs are read through GetValue, matching the plain write in Save.
-                            afiID = GetValue(text3);
-                        } else if(text3[0].Equals("devID")) { // 開発者ＩＤをセットします
-                            devID = GetValue(text3);
-                        } else if(text3[0].Equals("ImageMode")) { // 商品画像モード
-                            ImageMode = GetValue(text3);
-                        } else if(text3[0].Equals("aImageMode")) { // 商品画像モード
-                            aImageMode = GetValue(text3);
-                        } else if(text3[0].Equals("IsComment")) { // コメント表示
-                            IsComment = GetValue(text3);
-                        } else if(text3[0].Equals("Carrier")) { // モバイルキャリア
-                            Carrier = GetValue(text3);
-                        } else if(text3[0].Equals("accessID")) { // ACCESS
+                            afiID = GetValue(data);
+                        } else if(data[0].Equals("devID")) { // 開発者ＩＤをセットします
+                            devID = GetValue(data);
+                        } else if(data[0].Equals("ImageMode")) { // 商品画像モード
+                            ImageMode = GetValue(data);
+                        } else if(data[0].Equals("aImageMode")) { // 商品画像モード
+                            aImageMode = GetValue(data);
+                        } else if(data[0].Equals("IsComment")) { // コメント表示
+                            IsComment = GetValue(data);
+                        } else if(data[0].Equals("Carrier")) { // モバイルキャリア
+                            Carrier = GetValue(data);
+                        } else if(data[0].Equals("accessID")) { // ACCESS
                             // accessID round-trips through GetValue like the other IDs.
-                            accessID = GetValue(text3);
-                        } else if(text3[0].Equals("assoID")) { // ａｓｓｏＩＤ
-                            assoID = GetValue(text3);
-                        } else if(text3[0].Equals("secret_access_key")) { // パスワード
-                            secret_access_key = GetValue(text3);
-                        } else if(text3[0].Equals("DateStr")) { // 公開日
-                            DateStr = GetValue(text3);
-                        } else if(text3[0].Equals("ClickCount")) { // クリック上限
+                            accessID = GetValue(data);
+                        } else if(data[0].Equals("assoID")) { // ａｓｓｏＩＤ
+                            assoID = GetValue(data);
+                        } else if(data[0].Equals("secret_access_key")) { // パスワード
+                            secret_access_key = GetValue(data);
+                        } else if(data[0].Equals("DateStr")) { // 公開日
+                            DateStr = GetValue(data);
+                        } else if(data[0].Equals("ClickCount")) { // クリック上限
                             // ClickCount is kept as text and not parsed, so a non-numeric value
                             // loads without error.
-                            ClickCount = GetValue(text3);
-                        } else if(text3[0].Equals("fontSize")) { // フォントサイズ
+                            ClickCount = GetValue(data);
+                        } else if(data[0].Equals("fontSize")) { // フォントサイズ
                             try
                             {
                                 // If the text is not numeric, the exception is swallowed and
                                 // fontSize keeps the value it had before this line. reset() does
                                 // not touch it, so that is the initialiser's 12 or a value from an
                                 // earlier Load.
-                                fontSize = Convert.ToInt32(text3[1]);
+                                fontSize = Convert.ToInt32(data[1]);
                             }
                             catch (Exception ex)
                             {
                             }
                         }
-                        else if (text3[0].Equals("threadSleep"))
+                        else if (data[0].Equals("threadSleep"))
                         { // スレッドのスリープ時間
                             try
                             {
                                 // Parsed like fontSize. threadSleep=abc leaves the field at its
                                 // earlier value, for example the initialiser's 100 on a fresh
                                 // instance.
-                                threadSleep = Convert.ToInt32(text3[1]);
+                                threadSleep = Convert.ToInt32(data[1]);
                             }
                             catch (Exception ex)
                             {
                             }
                         }
-                        else if (text3[0].Equals("title"))
+                        else if (data[0].Equals("title"))
                         { // タイトル
                             // title and the following site texts are taken through GetValue, so
                             // any '=' inside them, as in HTML attributes, is restored.
-                            title = GetValue(text3);
+                            title = GetValue(data);
                         }
-                        else if (text3[0].Equals("imagedir"))
+                        else if (data[0].Equals("imagedir"))
                         { // 画像ディレクトリ
-                            imagedir = GetValue(text3);
+                            imagedir = GetValue(data);
                         }
-                        else if (text3[0].Equals("info"))
+                        else if (data[0].Equals("info"))
                         { // 要約
-                            info = GetValue(text3);
+                            info = GetValue(data);
                         }
-                        else if (text3[0].Equals("keywords"))
+                        else if (data[0].Equals("keywords"))
                         { // キーワード
-                            keywords = GetValue(text3);
+                            keywords = GetValue(data);
                         }
-                        else if (text3[0].Equals("description"))
+                        else if (data[0].Equals("description"))
                         { // ディスクリプション
-                            description = GetValue(text3);
+                            description = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_text"))
+                        else if (data[0].Equals("color_text"))
                         { // テキストカラー
-                            color_text = GetValue(text3);
+                            color_text = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_link"))
+                        else if (data[0].Equals("color_link"))
                         { // リンクテキストカラー
                             // color_link has the default #ff0080 from its initialiser. A file line
                             // replaces it, even with an empty value.
-                            color_link = GetValue(text3);
+                            color_link = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_alink"))
+                        else if (data[0].Equals("color_alink"))
                         { // クリックしているリンクテキストカラー
-                            color_alink = GetValue(text3);
+                            color_alink = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_vlink"))
+                        else if (data[0].Equals("color_vlink"))
                         { // クリックしたリンクテキストカラー
-                            color_vlink = GetValue(text3);
+                            color_vlink = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_bgcolor"))
+                        else if (data[0].Equals("color_bgcolor"))
                         { // 背景色
-                            color_bgcolor = GetValue(text3);
+                            color_bgcolor = GetValue(data);
                         }
-                        else if (text3[0].Equals("color_hr"))
+                        else if (data[0].Equals("color_hr"))
                         { // 横罫線
-                            color_hr = GetValue(text3);
+                            color_hr = GetValue(data);
                         }
-                        else if (text3[0].Equals("copyright"))
+                        else if (data[0].Equals("copyright"))
                         { // コピーライト
-                            copyright = GetValue(text3);
+                            copyright = GetValue(data);
                         }
-                        else if (text3[0].Equals("mailto"))
+                        else if (data[0].Equals("mailto"))
                         { // メールアドレス
-                            mailto = GetValue(text3);
+                            mailto = GetValue(data);
                         }
-                        else if (text3[0].Equals("about_txt1"))
+                        else if (data[0].Equals("about_txt1"))
                         { // aboutページテキスト１
                             // about_txt2 holds <div align=center>, which splits into several
                             // pieces; GetValue rejoins them exactly.
-                            about_txt1 = GetValue(text3);
+                            about_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("about_txt2"))
+                        else if (data[0].Equals("about_txt2"))
                         { // aboutページテキスト２
-                            about_txt2 = GetValue(text3);
+                            about_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("faq_txt1"))
+                        else if (data[0].Equals("faq_txt1"))
                         { // FAQページテキスト１
-                            faq_txt1 = GetValue(text3);
+                            faq_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("faq_txt2"))
+                        else if (data[0].Equals("faq_txt2"))
                         { // FAQページテキスト２
-                            faq_txt2 = GetValue(text3);
+                            faq_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt1"))
+                        else if (data[0].Equals("top_txt1"))
                         { // トップページ（上段）：つっこみ文章／ぴったり登録文章
                             // top_txt1 contains a link with href="..." and the quotes pass through
                             // unchanged, because only '=' is special in this format.
-                            top_txt1 = GetValue(text3);
+                            top_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt2"))
+                        else if (data[0].Equals("top_txt2"))
                         { // トップページ（上段）：携帯小説投稿
-                            top_txt2 = GetValue(text3);
+                            top_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_txt1"))
+                        else if (data[0].Equals("pp_txt1"))
                         { // プライバシーサブページ１－１
                             // pp_txt1 was just reset to the decorated header, and a pp_txt1 line
                             // in the file replaces it.
-                            pp_txt1 = GetValue(text3);
+                            pp_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_txt2"))
+                        else if (data[0].Equals("pp_txt2"))
                         { // プライバシーサブページ１－２
                             // pp_txt2 arrives in the %%RN%% form that Save wrote and that reset()
                             // also uses, so both sources give the same representation.
-                            pp_txt2 = GetValue(text3);
+                            pp_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_s4_txt1")){
+                        else if (data[0].Equals("pp_s4_txt1")){
                             // pp_s4_txt1 and the other extra sub-page texts are empty after
                             // reset() unless the file provides them.
-                            pp_s4_txt1 = GetValue(text3);
+                            pp_s4_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_s4_txt2")){
-                            pp_s4_txt2 = GetValue(text3);
+                        else if (data[0].Equals("pp_s4_txt2")){
+                            pp_s4_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_s5_txt1")){
-                            pp_s5_txt1 = GetValue(text3);
+                        else if (data[0].Equals("pp_s5_txt1")){
+                            pp_s5_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pp_s5_txt2")){
-                            pp_s5_txt2 = GetValue(text3);
+                        else if (data[0].Equals("pp_s5_txt2")){
+                            pp_s5_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt3"))
+                        else if (data[0].Equals("top_txt3"))
                         { // トップページ（上段）：帰口リンク
-                            top_txt3 = GetValue(text3);
+                            top_txt3 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt4"))
+                        else if (data[0].Equals("top_txt4"))
                         { // トップページ（上段）：暗号化リンク
-                            top_txt4 = GetValue(text3);
+                            top_txt4 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt5"))
+                        else if (data[0].Equals("top_txt5"))
                         { // トップページ（上段）：支払方法
-                            top_txt5 = GetValue(text3);
+                            top_txt5 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt6"))
+                        else if (data[0].Equals("top_txt6"))
                         { // トップページ（上段）：商品要請
-                            top_txt6 = GetValue(text3);
+                            top_txt6 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt7"))
+                        else if (data[0].Equals("top_txt7"))
                         { // トップページ（上段）：テキスト上段
                             // top_txt7 through top_txt14 were reset before parsing, so only lines
                             // present in the file change them.
-                            top_txt7 = GetValue(text3);
+                            top_txt7 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt8"))
+                        else if (data[0].Equals("top_txt8"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt8 = GetValue(text3);
+                            top_txt8 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt9"))
+                        else if (data[0].Equals("top_txt9"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt9 = GetValue(text3);
+                            top_txt9 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt10"))
+                        else if (data[0].Equals("top_txt10"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt10 = GetValue(text3);
+                            top_txt10 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt11"))
+                        else if (data[0].Equals("top_txt11"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt11 = GetValue(text3);
+                            top_txt11 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt12"))
+                        else if (data[0].Equals("top_txt12"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt12 = GetValue(text3);
+                            top_txt12 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt13"))
+                        else if (data[0].Equals("top_txt13"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt13 = GetValue(text3);
+                            top_txt13 = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_txt14"))
+                        else if (data[0].Equals("top_txt14"))
                         { // トップページ（上段）：テキスト上段
-                            top_txt14 = GetValue(text3);
+                            top_txt14 = GetValue(data);
                         }
-                        else if (text3[0].Equals("list_txt1"))
+                        else if (data[0].Equals("list_txt1"))
                         { // 携帯小説一覧　1
                             // The list_txt and regist_txt values are not reset first, so without a
                             // matching line they keep the value already in memory.
-                            list_txt1 = GetValue(text3);
+                            list_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("list_txt2"))
+                        else if (data[0].Equals("list_txt2"))
                         { // 携帯小説一覧　2
-                            list_txt2 = GetValue(text3);
+                            list_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("list_txt3"))
+                        else if (data[0].Equals("list_txt3"))
                         { // 携帯小説一覧　3
-                            list_txt3 = GetValue(text3);
+                            list_txt3 = GetValue(data);
                         }
-                        else if (text3[0].Equals("pchan_url"))
+                        else if (data[0].Equals("pchan_url"))
                         { // ぴったり登録
                             // pchan_url is read through GetValue, so a URL query with '='
                             // survives.
-                            pchan_url = GetValue(text3);
+                            pchan_url = GetValue(data);
                         }
-                        else if (text3[0].Equals("regist_txt1"))
+                        else if (data[0].Equals("regist_txt1"))
                         { // 携帯小説投稿　1
-                            regist_txt1 = GetValue(text3);
+                            regist_txt1 = GetValue(data);
                         }
-                        else if (text3[0].Equals("regist_txt2"))
+                        else if (data[0].Equals("regist_txt2"))
                         { // 携帯小説投稿　2
-                            regist_txt2 = GetValue(text3);
+                            regist_txt2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("regist_txt3"))
+                        else if (data[0].Equals("regist_txt3"))
                         { // 携帯小説投稿　3
-                            regist_txt3 = GetValue(text3);
+                            regist_txt3 = GetValue(data);
                         }
-                        else if (text3[0].Equals("user_mail"))
+                        else if (data[0].Equals("user_mail"))
                         { // 利用者メールアドレス
-                            user_mail = GetValue(text3);
+                            user_mail = GetValue(data);
                         }
-                        else if (text3[0].Equals("adsense"))
+                        else if (data[0].Equals("adsense"))
                         { // アドセンス
                             // adsense is not reset before parsing, while adsense2 is. A file
                             // missing adsense therefore keeps the in-memory value.
-                            adsense = GetValue(text3);
+                            adsense = GetValue(data);
                         }
-                        else if (text3[0].Equals("adsense2")){
-                            adsense2 = GetValue(text3);
+                        else if (data[0].Equals("adsense2")){
+                            adsense2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("most_top"))
+                        else if (data[0].Equals("most_top"))
                         { // トップページ最上位
                             // most_top keeps its %%RN%% markers; nothing here turns them back into
                             // line breaks.
-                            most_top = GetValue(text3);
+                            most_top = GetValue(data);
                         }
-                        else if (text3[0].Equals("most_last"))
+                        else if (data[0].Equals("most_last"))
                         { // 最下位メニュー
-                            most_last = GetValue(text3);
+                            most_last = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_align"))
+                        else if (data[0].Equals("top_align"))
                         { // トップページTOP：配置
                             // top_align comes back as the same display text that Save wrote.
-                            top_align = GetValue(text3);
+                            top_align = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_title_use"))
+                        else if (data[0].Equals("top_title_use"))
                         { // トップページTOP：タイトル使用
-                            top_title_use = GetValue(text3);
+                            top_title_use = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_marq_txt"))
+                        else if (data[0].Equals("top_marq_txt"))
                         { // トップページTOP：マーキーテキスト
-                            top_marq_txt = GetValue(text3);
+                            top_marq_txt = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_marq_speed"))
+                        else if (data[0].Equals("top_marq_speed"))
                         { // トップページTOP：マーキースピード
                             // The marquee speed stays a string with no numeric check.
-                            top_marq_speed = GetValue(text3);
+                            top_marq_speed = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_marq_txt_color"))
+                        else if (data[0].Equals("top_marq_txt_color"))
                         { // トップページTOP：マーキーテキストカラー
-                            top_marq_txt_color = GetValue(text3);
+                            top_marq_txt_color = GetValue(data);
                         }
-                        else if (text3[0].Equals("top_marq_bak_color"))
+                        else if (data[0].Equals("top_marq_bak_color"))
                         { // トップページTOP：マーキー背景カラー
-                            top_marq_bak_color = GetValue(text3);
+                            top_marq_bak_color = GetValue(data);
                         }
-                        else if (text3[0].Equals("gaibu_url"))
+                        else if (data[0].Equals("gaibu_url"))
                         { // 外部アドレス
                             // gaibu_url values come back through GetValue, so an '=' in their
                             // query strings is restored.
-                            gaibu_url = GetValue(text3);
+                            gaibu_url = GetValue(data);
                         }
-                        else if (text3[0].Equals("gaibu_url2"))
+                        else if (data[0].Equals("gaibu_url2"))
                         { // 外部アドレス2
-                            gaibu_url2 = GetValue(text3);
+                            gaibu_url2 = GetValue(data);
                         }
-                        else if (text3[0].Equals("contentsPageNum"))
+                        else if (data[0].Equals("contentsPageNum"))
                         { // 携帯コンテンツページ数
                             // contentsPageNum is loaded as text. Whatever reads it must cope with
                             // non-numeric values.
-                            contentsPageNum = GetValue(text3);
+                            contentsPageNum = GetValue(data);
                         }
-                        else if (text3[0].Equals("next_string"))
+                        else if (data[0].Equals("next_string"))
                         { // 次へ
-                            next_string = GetValue(text3);
+                            next_string = GetValue(data);
                         }
-                        else if (text3[0].Equals("prev_string"))
+                        else if (data[0].Equals("prev_string"))
                         { // 前へ
-                            prev_string = GetValue(text3);
+                            prev_string = GetValue(data);
                         }
-                        else if (text3[0].Equals("content_next_string"))
+                        else if (data[0].Equals("content_next_string"))
                         { // コンテンツ次へ
                             // The content paging labels were reset to their defaults above and are
                             // replaced only when present in the file.
-                            content_next_string = GetValue(text3);
+                            content_next_string = GetValue(data);
                         }
-                        else if (text3[0].Equals("content_prev_string"))
+                        else if (data[0].Equals("content_prev_string"))
                         { // コンテンツ前へ
-                            content_prev_string = GetValue(text3);
+                            content_prev_string = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_About"))
+                        else if (data[0].Equals("htmlTemp_About"))
                         { // アフィリエイトのテンプレート
                             // Templates come back flattened with %%RN%% markers and are not turned
                             // back into CRLF here. A template loaded from the file and one
                             // restored from its base therefore differ in line-break form.
-                            htmlTemp_About = GetValue(text3);
+                            htmlTemp_About = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_FAQ"))
+                        else if (data[0].Equals("htmlTemp_FAQ"))
                         { // ＦＡＱのテンプレート
                             // Each template line can be very long. It is still one CR-delimited
                             // entry, so it arrives whole.
-                            htmlTemp_FAQ = GetValue(text3);
+                            htmlTemp_FAQ = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_PP"))
+                        else if (data[0].Equals("htmlTemp_PP"))
                         { // プライバシーのテンプレート
-                            htmlTemp_PP = GetValue(text3);
+                            htmlTemp_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s4_PP"))
+                        else if (data[0].Equals("htmlTemp_s4_PP"))
                         { // 追加サブページ４プライバシーのテンプレート
                             // The sub-page templates from four to ten are handled by identical
                             // branches, each keyed by its exact field name.
-                            htmlTemp_s4_PP = GetValue(text3);
+                            htmlTemp_s4_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s5_PP"))
+                        else if (data[0].Equals("htmlTemp_s5_PP"))
                         { // 追加サブページ５プライバシーのテンプレート
-                            htmlTemp_s5_PP = GetValue(text3);
+                            htmlTemp_s5_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s6_PP"))
+                        else if (data[0].Equals("htmlTemp_s6_PP"))
                         { // 追加サブページ６プライバシーのテンプレート
-                            htmlTemp_s6_PP = GetValue(text3);
+                            htmlTemp_s6_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s7_PP"))
+                        else if (data[0].Equals("htmlTemp_s7_PP"))
                         { // 追加サブページ７プライバシーのテンプレート
-                            htmlTemp_s7_PP = GetValue(text3);
+                            htmlTemp_s7_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s8_PP"))
+                        else if (data[0].Equals("htmlTemp_s8_PP"))
                         { // 追加サブページ８プライバシーのテンプレート
-                            htmlTemp_s8_PP = GetValue(text3);
+                            htmlTemp_s8_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s9_PP"))
+                        else if (data[0].Equals("htmlTemp_s9_PP"))
                         { // 追加サブページ９プライバシーのテンプレート
-                            htmlTemp_s9_PP = GetValue(text3);
+                            htmlTemp_s9_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_s10_PP"))
+                        else if (data[0].Equals("htmlTemp_s10_PP"))
                         { // 追加サブページ１０プライバシーのテンプレート
-                            htmlTemp_s10_PP = GetValue(text3);
+                            htmlTemp_s10_PP = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_detail"))
+                        else if (data[0].Equals("htmlTemp_detail"))
                         { // 詳細のテンプレート
                             // The detail template holds both the '|' separator and many '=' signs.
                             // GetValue restores it exactly as Save wrote it.
-                            htmlTemp_detail = GetValue(text3);
+                            htmlTemp_detail = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_top"))
+                        else if (data[0].Equals("htmlTemp_top"))
                         { // トップのテンプレート
                             // The top template is usually the longest entry. It arrives as a
                             // single line because Save turned its CRs into markers.
-                            htmlTemp_top = GetValue(text3);
+                            htmlTemp_top = GetValue(data);
                         }
-                        else if (text3[0].Equals("htmlTemp_category"))
+                        else if (data[0].Equals("htmlTemp_category"))
                         { // カテゴリページのテンプレート
                             // The category template is matched last among the templates, but
                             // branch order only matters for speed, since each key is distinct.
-                            htmlTemp_category = GetValue(text3);
+                            htmlTemp_category = GetValue(data);
                         }
-                        else if (text3[0].Equals("otoiawase"))
+                        else if (data[0].Equals("otoiawase"))
                         { // お問い合わせリンク
-                            otoiawase = GetValue(text3);
+                            otoiawase = GetValue(data);
                         }
-                        else if (text3[0].Equals("rakuten_flg"))
+                        else if (data[0].Equals("rakuten_flg"))
                         { // 楽天広告フラグ
-                            rakuten_flg = GetValue(text3);
+                            rakuten_flg = GetValue(data);
                         }
-                        else if (text3[0].Equals("rakuten_keyword"))
+                        else if (data[0].Equals("rakuten_keyword"))
                         { // 楽天キーワード
-                            rakuten_keyword = GetValue(text3);
+                            rakuten_keyword = GetValue(data);
                         }
-                        else if (text3[0].Equals("amazon_keyword"))
+                        else if (data[0].Equals("amazon_keyword"))
                         { // Amazonキーワード
-                            amazon_keyword = GetValue(text3);
+                            amazon_keyword = GetValue(data);
                         }
-                        else if (text3[0].Equals("font_size"))
+                        else if (data[0].Equals("font_size"))
                         { // フォントサイズ
                             // font_size is text and separate from the int fontSize handled above.
-                            font_size = GetValue(text3);
+                            font_size = GetValue(data);
                         }
-                        else if (text3[0].Equals("home_url"))
+                        else if (data[0].Equals("home_url"))
                         { // ホームURL
-                            home_url = GetValue(text3);
+                            home_url = GetValue(data);
                         }
-                        else if (text3[0].Equals("temp_mode"))
+                        else if (data[0].Equals("temp_mode"))
                         { // テンプレートモード
                             // temp_mode has the default 2 from its initialiser and is not reset,
                             // so only a file line or a direct assignment changes it.
-                            temp_mode = GetValue(text3);
+                            temp_mode = GetValue(data);
                         }
-                        else if (text3[0].Equals("UseCategoryPage"))
+                        else if (data[0].Equals("UseCategoryPage"))
                         { // カテゴリーページ使用
                             // UseCategoryPage was reset to 0 first, so it stays 0 when the file
                             // lacks this key.
-                            UseCategoryPage = GetValue(text3);
+                            UseCategoryPage = GetValue(data);
                         }
-                        else if (text3[0].Equals("htaccess"))
+                        else if (data[0].Equals("htaccess"))
                         { // .htaccess
-                            htaccess = GetValue(text3);
+                            htaccess = GetValue(data);
                         }
-                        else if (text3[0].Equals("google_htmlfile"))
+                        else if (data[0].Equals("google_htmlfile"))
                         { // Google確認用HTMLファイル
                             // google_htmlfile and google_sitemap were reset to empty before
                             // parsing and are read through GetValue.
-                            google_htmlfile = GetValue(text3);
+                            google_htmlfile = GetValue(data);
                         }
-                        else if (text3[0].Equals("google_sitemap"))
+                        else if (data[0].Equals("google_sitemap"))
                         { // Googleサイトマップ
-                            google_sitemap = GetValue(text3);
+                            google_sitemap = GetValue(data);
                         }
 
                     }
                 }
 
                 // 元の復号化したファイルはもういらないので削除
-                System.IO.File.Delete(confPath1 + @"/param/" + DirName + "_config.ini");
+                System.IO.File.Delete(dataPath + @"/param/" + DirName + "_config.ini");
 
             } else {
                 // 設定ファイルがない場合はコンストラクタ初期化
@@ -2135,10 +2129,10 @@ namespace WebBrowser
         {
             // Uses the same path rule as Save and Load, so configPath must end with a separator
             // for the copy to find the file.
-            string confPath1 = config2.configPath + @"data";
+            string dataPath = config2.configPath + @"data";
 
             // ファイルコピー
-            System.IO.File.Copy(confPath1 + @"/param/" + BaseFile + "_config.ini.enc", confPath1 + @"/param/" + NewFile + "_config.ini.enc");
+            System.IO.File.Copy(dataPath + @"/param/" + BaseFile + "_config.ini.enc", dataPath + @"/param/" + NewFile + "_config.ini.enc");
 
         }
 
