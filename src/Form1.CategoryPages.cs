@@ -207,7 +207,7 @@ namespace WebBrowser
 				//最下位記述
 				string mostLast = "";
 				if(!"".Equals(siteConfig.most_last)) {
-					mostLast = "" + GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%","\r\n")) + "<br>\r\n";
+					mostLast = GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%","\r\n")) + "<br>\r\n";
 				}
 				baseContents = baseContents.Replace("<%最下位%>",mostLast);
 
@@ -443,7 +443,7 @@ namespace WebBrowser
 				//最下位記述
 				mostLast = "";
 				if(!"".Equals(siteConfig.most_last)) {
-					mostLast = "" + GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%","\r\n")) + "<br>\r\n";
+					mostLast = GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%","\r\n")) + "<br>\r\n";
 				}
 				baseTop = baseTop.Replace("<%最下位%>",mostLast);
 
@@ -860,11 +860,6 @@ namespace WebBrowser
 						string title_info_disc = arr[i].GetTitleInfo();
 						title_info_disc = title_info_disc.Trim();
 						title_info_disc = title_info_disc.Replace("\n","<br>\n");
-
-						string before_cate = "";//前のカテゴリ(説明付加用)
-						if(i > 0) {
-							before_cate = arr[i-1].GetCategory();
-						}
 
 						if("".Equals(hyoudai)) {//空のものはないカテゴリとする
 							hyoudai = "" + no_cate + i + "";
@@ -1421,8 +1416,7 @@ namespace WebBrowser
 				// Mode 0 is the preview. It opens index.html from the prev folder in the built-in
 				// browser.
 				if(mode == 0) {//プレビュー作成
-					string fname = saveDir + "/prev/" + DirName; 
-					webBrowser1.Navigate(fname + "/index.html");
+					webBrowser1.Navigate(saveDir + "/prev/" + DirName + "/index.html");
 				}
 			} catch (Exception e1) {
 				MessageBox.Show(e1.Message);

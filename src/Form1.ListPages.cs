@@ -208,7 +208,7 @@ namespace WebBrowser
 
             string mostlast = "";
             if(! "".Equals(siteConfig.most_last)) {
-                mostlast = ""+ GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%", "\r\n"))+"<br>\r\n";
+                mostlast = GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%", "\r\n"))+"<br>\r\n";
             }
             preHTMLTxt = preHTMLTxt.Replace("<%最下位%>", mostlast);
 
@@ -242,7 +242,7 @@ namespace WebBrowser
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -257,7 +257,7 @@ namespace WebBrowser
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -274,7 +274,7 @@ namespace WebBrowser
                         this.rakuten_keyword_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -314,7 +314,7 @@ namespace WebBrowser
                         this.amazon_keyword_txt.Text,
                         this.amazon_textEncode_cmb.SelectedItem.ToString()
                 );
-                amazonScriptString += ""+ "<br>\r\n";
+                amazonScriptString += "<br>\r\n";
             }
             else if(! "".Equals(this.amazon_keyword_txt.Text) 
             &&   ! "".Equals(this.amazon_asoID_txt.Text) &&   ! "".Equals(this.amazon_sakey_txt.Text)  &&   ! "".Equals(this.amazon_acsID_txt.Text)
@@ -445,7 +445,7 @@ namespace WebBrowser
 
             copyRightString = "";
             if(! "".Equals(siteConfig.copyright)) {
-                copyRightString = ""+ siteConfig.copyright+"<br>\r\n";
+                copyRightString = siteConfig.copyright+"<br>\r\n";
             }
             topHTMLString = topHTMLString.Replace("<%コピーライト%>", copyRightString);
 
@@ -464,7 +464,7 @@ namespace WebBrowser
 
             mostlast = "";
             if(! "".Equals(siteConfig.most_last)) {
-                mostlast = ""+ GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%", "\r\n"))+"<br>\r\n";
+                mostlast = GetHTMLConvert(siteConfig.most_last.Replace("%%RN%%", "\r\n"))+"<br>\r\n";
             }
             topHTMLString = topHTMLString.Replace("<%最下位%>", mostlast);
 
@@ -491,7 +491,7 @@ namespace WebBrowser
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -506,7 +506,7 @@ namespace WebBrowser
                         this.rakuten_affiID_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -523,7 +523,7 @@ namespace WebBrowser
                         this.rakuten_keyword_txt.Text,
                         this.rakuten_textEncode_cmb.SelectedItem.ToString()
                 );
-                rakutenScriptString += ""+ "<br>\r\n";
+                rakutenScriptString += "<br>\r\n";
 
                 rakutenFlag_temp1 = true;
 
@@ -561,7 +561,7 @@ namespace WebBrowser
                         this.amazon_keyword_txt.Text,
                         this.amazon_textEncode_cmb.SelectedItem.ToString()
                 );
-                amazonScriptString += ""+ "<br>\r\n";
+                amazonScriptString += "<br>\r\n";
             }
             else if(! "".Equals(this.amazon_keyword_txt.Text) 
             &&   ! "".Equals(this.amazon_asoID_txt.Text) &&   ! "".Equals(this.amazon_sakey_txt.Text)  &&   ! "".Equals(this.amazon_acsID_txt.Text)
@@ -907,7 +907,6 @@ namespace WebBrowser
                     string description_From = dataGetArray[i].GetDescription();
                     string sitelink_From = dataGetArray[i].GetSiteLink();
                     string categoryInfo_From = dataGetArray[i].GetCategoryInfo();
-                    dataGetArray[i].GetCategoryFName();
                     string contentsFname_From = dataGetArray[i].GetContentsFName();
     
                     // Category and title notes keep their own line breaks as <br>, while the body
@@ -1290,8 +1289,7 @@ namespace WebBrowser
             // ブラウザで表示
             if(mode == 0) {
                 // The preview opens from the prev folder for this directory.
-                string fileTempPath = saveDir + "/prev/"+ DirName;
-                webBrowser1.Navigate(fileTempPath + "/index.html");
+                webBrowser1.Navigate(saveDir + "/prev/"+ DirName + "/index.html");
             }
 
         }catch(Exception e) {

@@ -81,7 +81,6 @@ namespace WebBrowser
         {
             DirName = dir;
             siteConfig.Load(dir);
-            siteConfig = SiteConfig.GetInstance();
             SetControls();
             Preview();
         }
@@ -453,7 +452,6 @@ namespace WebBrowser
         {
             if (!IsNewSiteOK(dir)) return false;
             siteConfig.Load(dir);
-            siteConfig = SiteConfig.GetInstance();
             siteConfig.title = title;
             siteConfig.devID = config.devID;
             siteConfig.afiID = config.afiID;
@@ -474,7 +472,6 @@ namespace WebBrowser
             Save();
             siteConfig.FileCopy(DirName, newDir);
             siteConfig.Load(newDir);
-            siteConfig = SiteConfig.GetInstance();
             siteConfig.title = title;
             siteConfig.Save(newDir);
             mySite.Add(newDir, title);

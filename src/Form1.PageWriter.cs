@@ -40,8 +40,8 @@ namespace WebBrowser
 			//念のため最後に行っている改行を削除する。
 			dataHtml = dataHtml.Replace("\r\n\r\n\r\n","\r\n");
 
-			// Mode 0 writes a preview under saveDir\prev; any other mode writes the publishable
-			// page under saveDir\hp, or under config.SaveHPDir when that is set.
+			// Mode 0 writes a preview under saveDir/prev; any other mode writes the publishable
+			// page under saveDir/hp, or under config.SaveHPDir when that is set.
 			string saveFileDir;
 
 			if(mode == 0) //プレビュー
@@ -216,7 +216,7 @@ namespace WebBrowser
 
 						string ijiritToolPath = System.IO.Path.GetDirectoryName(config.GaibuPath10);
 						// Runs only when the tool path is set, the file is there, and an ID is
-						// given. The tool's folder is passed with a trailing backslash.
+						// given. The tool's folder is passed with a trailing slash.
 						dataHtml = zitenManager.translate(ijiritToolPath + @"/" , config.ZitenID , dataHtml);
 
 					}
@@ -901,9 +901,7 @@ namespace WebBrowser
 						if(mode == 1)
 						{
 
-							string savefile = "";
-						
-							savefile = saveDir + @"/hp/" + DirName + @"/image/" + descFileName;
+							string savefile = saveDir + @"/hp/" + DirName + @"/image/" + descFileName;
 							if(!config.SaveHPDir.Equals(""))
 							{
 								savefile = config.SaveHPDir + @"/" + DirName + @"/image/" + descFileName;
@@ -1028,8 +1026,7 @@ namespace WebBrowser
 				panel7.BackColor = col;
 
 				// Formats the colour as #RRGGBB in hex, e.g. (255,128,0) gives "#FF8000".
-				string Rtxt = string.Format("#{0:X2}{1:X2}{2:X2}", col.R, col.G, col.B);
-				top_mark_txt_color.Text = Rtxt;
+				top_mark_txt_color.Text = string.Format("#{0:X2}{1:X2}{2:X2}", col.R, col.G, col.B);
 
 			}
 		}
@@ -1043,8 +1040,7 @@ namespace WebBrowser
 				panel8.BackColor = col;
 
 				// Same #RRGGBB format as the text colour.
-				string Rtxt = string.Format("#{0:X2}{1:X2}{2:X2}", col.R, col.G, col.B);
-				top_mark_bak_color.Text = Rtxt;
+				top_mark_bak_color.Text = string.Format("#{0:X2}{1:X2}{2:X2}", col.R, col.G, col.B);
 
 			}
 		}

@@ -8,9 +8,7 @@ using System.IO;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 
-using System.Text.RegularExpressions;
-
-using System.Text;// for StringBulider
+using System.Text;// for StringBuilder
 
 using System.Reflection; // バージョンアップ用
 using System.Runtime.InteropServices; // バージョンアップ用 IsIconic
@@ -375,9 +373,7 @@ namespace WebBrowser
                                 this.mySite.siteHashTable[str];
                             if (o == null)
                             {
-                                // This is the same value as str; the extra lookup has no effect.
-                                string s = Path.GetFileName(strs[i]);
-                                if (!"i".Equals(s))
+                                if (!"i".Equals(str))
                                 {
                                     Directory.Delete(strs[i], true);
                                 }
@@ -397,8 +393,7 @@ namespace WebBrowser
                                 this.mySite.siteHashTable[str];
                             if (o == null)
                             {
-                                string s = Path.GetFileName(strs[i]);
-                                if (!"i".Equals(s))
+                                if (!"i".Equals(str))
                                 {
                                     Directory.Delete(strs[i], true);
                                 }
@@ -418,8 +413,7 @@ namespace WebBrowser
                                 this.mySite.siteHashTable[str];
                             if (o == null)
                             {
-                                string s = Path.GetFileName(strs[i]);
-                                if (!"i".Equals(s))
+                                if (!"i".Equals(str))
                                 {
                                     Directory.Delete(strs[i], true);
                                 }
@@ -664,9 +658,7 @@ namespace WebBrowser
             {
                 if (this.dataGridView1.SelectedRows.Count > 0)
                 {
-                    int index =
-                        this.dataGridView1.SelectedRows[0].Index;
-                    return index;
+                    return this.dataGridView1.SelectedRows[0].Index;
                 }
             }
             return -1;
@@ -746,9 +738,7 @@ namespace WebBrowser
             try
             {
 
-                string strb =
-                    "<a href=(?<data>.*?)</a>";
-                Regex r = new Regex(strb,
+                Regex r = new Regex("<a href=(?<data>.*?)</a>",
                     RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
                 for (Match m = r.Match(str); m.Success; m = m.NextMatch())

@@ -1337,9 +1337,7 @@ namespace WebBrowser
                         // Trim strips whitespace from both ends of the whole line, so a value's
                         // trailing spaces are lost and a key written with leading spaces still
                         // matches.
-                        string tmp = unit.Trim();
-
-                        string[] data = tmp.Split('=');
+                        string[] data = unit.Trim().Split('=');
                         // A line without '=' splits into one piece and is ignored. "key=" splits
                         // into {"key", ""} and so assigns an empty string.
                         if (data.Length >= 2)

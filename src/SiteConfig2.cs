@@ -2,7 +2,7 @@
  * Holds one site's settings as public fields and converts them to a key=value text file and back,
  * with a shared static instance returned by GetInstance. The constructor sets hard-coded defaults,
  * builds thirteen base HTML templates, copies each into an editable twin and then calls reset.
- * Save writes every persisted field as one Shift_JIS line under the data\param folder of the
+ * Save writes every persisted field as one Shift_JIS line under the data/param folder of the
  * configured path, encrypts that file and deletes the plain copy. Load restores defaults,
  * decrypts, parses the lines back by key and deletes the plain copy again. Line breaks inside
  * values are stored as the %%RN%% marker because Load splits the file into records on carriage
@@ -963,7 +963,7 @@ namespace WebBrowser
 		// 設定ファイルを保存する
 		public void Save(string DirName){
 
-			// configPath is concatenated without a separator, so it must end in a backslash for
+			// configPath is concatenated without a separator, so it must end in a separator for
 			// the result to be a data folder inside it; Load and FileCopy build the same base
 			// path.
 			string bpath=config2.configPath + "data";

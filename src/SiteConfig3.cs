@@ -1216,7 +1216,7 @@ namespace WebBrowser
         public void Save(string DirName)
         {
             // configPath is joined to data with no separator, so configPath must already end with
-            // a path separator. Only then does the file land in ...\data\param and not in a
+            // a path separator. Only then does the file land in .../data/param and not in a
             // sibling folder whose name ends in data.
             string dataPath = config2.configPath + @"data";
 
@@ -1240,7 +1240,7 @@ namespace WebBrowser
 
             // Code page 932 is Shift_JIS, the same code page the reader in Load uses and the
             // charset named in the templates. DirName goes straight into the file name: siteA
-            // gives data\param\siteA_config.ini. The false argument overwrites any leftover plain
+            // gives data/param/siteA_config.ini. The false argument overwrites any leftover plain
             // file instead of appending to it.
             StreamWriter writer1 = new StreamWriter(dataPath + @"/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
             writer1.NewLine = "\r\n"; // Load splits lines on CR on every system

@@ -862,7 +862,7 @@ namespace WebBrowser
         }
 
         /// <summary>
-        /// Writes every setting as one key=value line to data\param\&lt;DirName&gt;_config.ini,
+        /// Writes every setting as one key=value line to data/param/&lt;DirName&gt;_config.ini,
         /// encrypts it, and removes the plain file. Load looks for the same name with ".enc"
         /// appended. The key names here must match the ones Load compares, or a value is silently
         /// dropped on the next load. Line order does not matter to Load, because it matches each
@@ -870,17 +870,15 @@ namespace WebBrowser
         /// </summary>
         public void Save(string DirName)
         {
-            string name = null;
-
             // The base folder comes from the shared Config; Load and FileCopy build their paths
             // the same way.
-            name = config2.configPath + "data";
+            string currentDir = config2.configPath + "data";
 
             // The param folder is created on first save, so the StreamWriter below does not fail
             // on a missing directory.
-            if (!Directory.Exists(name + "/param"))
+            if (!Directory.Exists(currentDir + "/param"))
             {
-                Directory.CreateDirectory(name + "/param");
+                Directory.CreateDirectory(currentDir + "/param");
             }
 
 
@@ -900,7 +898,7 @@ namespace WebBrowser
             // Code page 932 (Shift_JIS) is used, and Load and Replace read with the same code
             // page. Text outside that code page cannot be written faithfully. The second argument
             // false overwrites any earlier plain file.
-            StreamWriter sw = new StreamWriter(name + "/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+            StreamWriter sw = new StreamWriter(currentDir + "/param/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
             sw.NewLine = "\r\n"; // Load splits lines on CR on every system
             sw.WriteLine("loginname_off=" + loginname_off);
             sw.WriteLine("password_off=" + password_off);
@@ -1141,21 +1139,21 @@ namespace WebBrowser
             sw.Close();
 
             // 暗号化する
-            Encrypt.EncryptFile(name + "/param/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
+            Encrypt.EncryptFile(currentDir + "/param/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
 
             // The plain file is removed after encryption, so only the .enc file stays on disk. If
             // EncryptFile throws, this line is not reached and the plain file remains.
-            File.Delete(name + "/param/" + DirName + "_config.ini");
+            File.Delete(currentDir + "/param/" + DirName + "_config.ini");
         }
 
         /// <summary>
         /// Resets to defaults, then overwrites only the keys found in
-        /// data\param\&lt;DirName&gt;_config.ini.enc. A key missing from the file keeps its
+        /// data/param/&lt;DirName&gt;_config.ini.enc. A key missing from the file keeps its
         /// default. An unknown key is ignored. A line without "=" is skipped.
         /// </summary>
         public void Load(string DirName)
         {
-            string name = config2.configPath + "data";
+            string currentDir = config2.configPath + "data";
 
             // reset and the template copies below must run before parsing. Otherwise values from a
             // previously loaded site would survive for any key the new file lacks.
@@ -1180,15 +1178,15 @@ namespace WebBrowser
             htmlTemp_top = htmlTemp_top_Base;
 
             // Only the encrypted form is looked for. A plain _config.ini on its own is not read.
-            if (File.Exists(name + "/param/" + DirName + "_config.ini.enc"))
+            if (File.Exists(currentDir + "/param/" + DirName + "_config.ini.enc"))
             {
                 // 復号化する
-                Encrypt.DecryptFile(name + "/param/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
+                Encrypt.DecryptFile(currentDir + "/param/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
 
 
-                // Decryption is expected to leave data\param\<DirName>_config.ini next to the .enc
+                // Decryption is expected to leave data/param/<DirName>_config.ini next to the .enc
                 // file. It is read with the same code page 932 that Save used.
-                StreamReader sr = new StreamReader(name + "/param/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
+                StreamReader sr = new StreamReader(currentDir + "/param/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
                 string textAll = sr.ReadToEnd();
                 sr.Close();
                 // All LFs are removed first and lines are then split on CR, so CRLF and bare CR
@@ -1197,19 +1195,14 @@ namespace WebBrowser
                 textAll = textAll.Replace("\n", "");
 
 
-                string[] dataText = textAll.Split('\r');
-
-                string str = null;
                 string[] data = null;
-                foreach (string txt in dataText)
+                foreach (string txt in textAll.Split('\r'))
                 {
                     // Trim drops surrounding whitespace from the whole line, so leading or
-                    // trailing spaces in a stored value are lost on reload.
-                    str = txt.Trim();
-
-                    // Values may contain "=", so the first piece is the key and the rest is
-                    // rejoined by GetValue. Keys are compared case-sensitively with Equals.
-                    data = str.Split('=');
+                    // trailing spaces in a stored value are lost on reload. Values may contain
+                    // "=", so the first piece is the key and the rest is rejoined by GetValue.
+                    // Keys are compared case-sensitively with Equals.
+                    data = txt.Trim().Split('=');
                     // "key=" yields two pieces with an empty value, so a saved empty string loads
                     // back as empty instead of keeping its default.
                     if (data.Length >= 2)
@@ -1855,7 +1848,7 @@ namespace WebBrowser
 
                 // The decrypted plain file is removed once parsing finishes, so the settings stay
                 // on disk only in encrypted form.
-                File.Delete(name + "/param/" + DirName + "_config.ini");
+                File.Delete(currentDir + "/param/" + DirName + "_config.ini");
             }
             else
             {
@@ -1874,9 +1867,9 @@ namespace WebBrowser
         /// </summary>
         public void FileCopy(string BaseFile, string NewFile)
         {
-            string name = config2.configPath + "data";
+            string currentDir = config2.configPath + "data";
 
-            File.Copy(name + "/param/" + BaseFile + "_config.ini.enc", name + "/param/" + NewFile + "_config.ini.enc");
+            File.Copy(currentDir + "/param/" + BaseFile + "_config.ini.enc", currentDir + "/param/" + NewFile + "_config.ini.enc");
         }
 
         /// <summary>
@@ -2025,22 +2018,22 @@ namespace WebBrowser
         }
 
         /// <summary>
-        /// Decrypts data\param\&lt;DirName&gt;_config.ini.enc, replaces every occurrence of str1 with
+        /// Decrypts data/param/&lt;DirName&gt;_config.ini.enc, replaces every occurrence of str1 with
         /// str2 across the whole file text, including key names and "=" signs, then encrypts it
         /// again. The folder is the one Save and Load use under config2.configPath. IsReplaceOK is
         /// the check meant to keep str1 from touching key names.
         /// </summary>
         public void Replace(string DirName, string str1, string str2)
         {
-            string name = config2.configPath + "data/param";
+            string paramDir = config2.configPath + "data/param";
 
-            if (File.Exists(name + "/" + DirName + "_config.ini.enc"))
+            if (File.Exists(paramDir + "/" + DirName + "_config.ini.enc"))
             {
                 // 復号化する
-                Encrypt.DecryptFile(name + "/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
+                Encrypt.DecryptFile(paramDir + "/" + DirName + "_config.ini.enc", "YOUR_CONFIG_PASSWORD");
 
 
-                StreamReader sr = new StreamReader(name + "/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
+                StreamReader sr = new StreamReader(paramDir + "/" + DirName + "_config.ini", System.Text.Encoding.GetEncoding(932));
                 string textAll = sr.ReadToEnd();
                 sr.Close();
 
@@ -2051,16 +2044,16 @@ namespace WebBrowser
 
                 // The file is rewritten in the same code page 932. WriteLine appends one more line
                 // break at each call. Load ignores the resulting empty line.
-                StreamWriter sw = new StreamWriter(name + "/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
+                StreamWriter sw = new StreamWriter(paramDir + "/" + DirName + "_config.ini", false, System.Text.Encoding.GetEncoding(932));
                 sw.WriteLine(textAll);
                 sw.Close();
 
                 // 暗号化する
-                Encrypt.EncryptFile(name + "/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
+                Encrypt.EncryptFile(paramDir + "/" + DirName + "_config.ini", "YOUR_CONFIG_PASSWORD");
 
                 // Only the re-encrypted file is kept. If an earlier step throws, the decrypted
                 // plain file stays in param.
-                File.Delete(name + "/" + DirName + "_config.ini");
+                File.Delete(paramDir + "/" + DirName + "_config.ini");
             }
         }
 
