@@ -552,7 +552,7 @@ namespace WebBrowser
 						// this block is ignored.
 						if(File.Exists(topimage_txt.Text)) {
 							baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
-						} else if(mode == 1) {//プレビュー作成時
+						} else if(mode == 1) {//HP作成時
 							if(config.SaveHPDir.Equals("")) {
 								if(File.Exists(saveDir +"/hp/" + DirName + "/image/" + t_img_name2)) {
 									baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
@@ -562,7 +562,7 @@ namespace WebBrowser
 									baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 								}
 							}
-						} else {//HPテキストからの再生成
+						} else {//プレビュー作成時
 							if(File.Exists(saveDir +"/prev/" + DirName + "/image/" + t_img_name2)) {
 								baseTop = baseTop.Replace("<%トップ画像%>",topGazou);
 							}
